@@ -3,11 +3,9 @@ using System.Windows;
 using DevExpress.Utils;
 using DevExpress.Xpf.Editors;
 using DevExpress.Xpf.Editors.Settings;
-using DevExpress.Xpf.RichEdit.Services;
 using DevExpress.Xpf.Utils;
 using DevExpress.XtraRichEdit;
 using DevExpress.XtraRichEdit.Commands;
-using DevExpress.XtraRichEdit.API.Native;
 namespace DevExpress.Xpf.RichEdit.UI {
 #pragma warning disable 1591
     /// <summary>
@@ -27,7 +25,7 @@ namespace DevExpress.Xpf.RichEdit.UI {
             Populate();
         }
         protected static void OnRichEditControlChanged(DependencyObject d, DependencyPropertyChangedEventArgs e) {
-            RichEditBorderLineWidthEditSettings richEditEdit = d as RichEditBorderLineWidthEditSettings;
+            ChangeDisplayForReviewModeSettings richEditEdit = d as ChangeDisplayForReviewModeSettings;
             if (richEditEdit != null)
                 richEditEdit.OnRichEditControlChanged((RichEditControl)e.OldValue, (RichEditControl)e.NewValue);
         }
@@ -40,6 +38,7 @@ namespace DevExpress.Xpf.RichEdit.UI {
         }
         void Populate() {
             // The drop-down shows the modes in this order: AllMarkup, NoMarkup, Original.
+            Items.Clear();
             Items.AddRange(new DisplayForReviewModeInfo[]  {
                     new DisplayForReviewModeInfo(DisplayForReviewMode.AllMarkup),
                     new DisplayForReviewModeInfo(DisplayForReviewMode.NoMarkup),

@@ -3,7 +3,6 @@ using System.Windows;
 using System.Windows.Controls.Primitives;
 using DevExpress.Xpf.Core.Native;
 using DevExpress.Xpf.RichEdit.Controls;
-using DevExpress.XtraRichEdit.Drawing;
 
 namespace DevExpress.Xpf.RichEdit.Controls.Internal {
 	public class DraftViewPage : RichEditViewPage {

@@ -1,7 +1,6 @@
 using System.Windows;
 using System.Windows.Controls;
 using DevExpress.Xpf.RichEdit.Controls.Internal;
-using DevExpress.XtraRichEdit.Drawing;
 
 namespace DevExpress.Xpf.RichEdit.Controls.Internal {
 	/// <summary>

@@ -1,0 +1,67 @@
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Input;
+using DevExpress.Office;
+using DevExpress.XtraRichEdit;
+using DevExpress.XtraRichEdit.Internal;
+
+namespace DevExpress.Xpf.RichEdit {
+	/// <summary>
+	/// The WPF editor control. It creates its engine in the constructor, so the document server and
+	/// the document model are there from the start.
+	/// </summary>
+	public partial class RichEditControl : Control, IRichEditControl {
+		/// <summary>
+		/// Inherited, so bar items placed under a bar manager or ribbon that carries it find their control.
+		/// </summary>
+		public static readonly DependencyProperty RichEditProperty = DependencyProperty.RegisterAttached("RichEdit", typeof(RichEditControl), typeof(RichEditControl),
+			new FrameworkPropertyMetadata(null, FrameworkPropertyMetadataOptions.Inherits));
+		public static RichEditControl GetRichEdit(DependencyObject element) {
+			return (RichEditControl)element.GetValue(RichEditProperty);
+		}
+		public static void SetRichEdit(DependencyObject element, RichEditControl value) {
+			element.SetValue(RichEditProperty, value);
+		}
+
+		readonly InnerRichEditDocumentServer innerControl;
+		readonly RichEditCommandProvider commandProvider;
+		readonly HorizontalScrollingBehavior horizontalScrollingBehavior = new HorizontalScrollingBehavior();
+
+		public RichEditControl() {
+			DefaultStyleKey = typeof(RichEditControl);
+			innerControl = new InnerRichEditDocumentServer();
+			commandProvider = new RichEditCommandProvider(this);
+			// The behavior hooks the window's HwndSource, which exists only once the control is loaded.
+			Loaded += (s, e) => horizontalScrollingBehavior.Attach(this);
+			Unloaded += (s, e) => horizontalScrollingBehavior.Detach();
+		}
+
+		public InnerRichEditDocumentServer InnerControl { get { return innerControl; } }
+		public InnerRichEditDocumentServer InnerDocumentServer { get { return innerControl; } }
+		public RichEditCommandProvider CommandProvider { get { return commandProvider; } }
+		public Window Window { get { return Window.GetWindow(this); } }
+
+		protected internal System.Windows.Forms.MouseButtons ObtainPressedMouseButtons() {
+			System.Windows.Forms.MouseButtons result = System.Windows.Forms.MouseButtons.None;
+			if (Mouse.LeftButton == MouseButtonState.Pressed)
+				result |= System.Windows.Forms.MouseButtons.Left;
+			if (Mouse.RightButton == MouseButtonState.Pressed)
+				result |= System.Windows.Forms.MouseButtons.Right;
+			if (Mouse.MiddleButton == MouseButtonState.Pressed)
+				result |= System.Windows.Forms.MouseButtons.Middle;
+			if (Mouse.XButton1 == MouseButtonState.Pressed)
+				result |= System.Windows.Forms.MouseButtons.XButton1;
+			if (Mouse.XButton2 == MouseButtonState.Pressed)
+				result |= System.Windows.Forms.MouseButtons.XButton2;
+			return result;
+		}
+		protected internal virtual bool OnMouseWheelCore(OfficeMouseEventArgs e) {
+			return InnerControl.OnMouseWheel(e);
+		}
+		protected override void OnMouseWheel(MouseWheelEventArgs e) {
+			base.OnMouseWheel(e);
+			if (!e.Handled)
+				e.Handled = OnMouseWheelCore(new OfficeMouseEventArgs(ObtainPressedMouseButtons(), 0, 0, 0, e.Delta, false));
+		}
+	}
+}

@@ -1,0 +1,9 @@
+// Stand-in for the rich-text engine's contract of an editor control.
+using DevExpress.XtraRichEdit.Internal;
+
+namespace DevExpress.XtraRichEdit {
+	public interface IRichEditControl {
+		InnerRichEditDocumentServer InnerControl { get; }
+		InnerRichEditDocumentServer InnerDocumentServer { get; }
+	}
+}

@@ -1,0 +1,24 @@
+// Stand-in for the rich-text engine under an editor control: its document model and view state.
+using DevExpress.Office;
+using DevExpress.XtraRichEdit.Model;
+
+namespace DevExpress.XtraRichEdit.Internal {
+	public class InnerRichEditDocumentServer {
+		readonly DocumentModel documentModel = new DocumentModel();
+		public DocumentModel DocumentModel { get { return documentModel; } }
+		public int HorizontalScrollPosition { get; private set; }
+		public int VerticalScrollPosition { get; private set; }
+		/// <summary>
+		/// Scrolls the view by the wheel delta, sideways for a tilted wheel; a zero delta is not handled.
+		/// </summary>
+		public bool OnMouseWheel(OfficeMouseEventArgs e) {
+			if (e.Delta == 0)
+				return false;
+			if (e.IsHorizontal)
+				HorizontalScrollPosition += e.Delta;
+			else
+				VerticalScrollPosition -= e.Delta;
+			return true;
+		}
+	}
+}

@@ -1,0 +1,22 @@
+// Stand-in for the office layer's mouse event arguments.
+using System;
+using System.Windows.Forms;
+
+namespace DevExpress.Office {
+	public class OfficeMouseEventArgs : EventArgs {
+		public OfficeMouseEventArgs(MouseButtons buttons, int clicks, int x, int y, int delta, bool isHorizontal) {
+			Buttons = buttons;
+			Clicks = clicks;
+			X = x;
+			Y = y;
+			Delta = delta;
+			IsHorizontal = isHorizontal;
+		}
+		public MouseButtons Buttons { get; private set; }
+		public int Clicks { get; private set; }
+		public int X { get; private set; }
+		public int Y { get; private set; }
+		public int Delta { get; private set; }
+		public bool IsHorizontal { get; private set; }
+	}
+}

@@ -1,0 +1,11 @@
+// Stand-in for the suite's dependency property registration helper.
+using System;
+using System.Windows;
+
+namespace DevExpress.Xpf.Utils {
+	public static class DependencyPropertyManager {
+		public static DependencyProperty Register(string name, Type propertyType, Type ownerType, PropertyMetadata metadata) {
+			return DependencyProperty.Register(name, propertyType, ownerType, metadata);
+		}
+	}
+}
