@@ -2,6 +2,8 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
 using DevExpress.Office;
+using DevExpress.Utils.Commands;
+using DevExpress.XtraRichEdit.Commands;
 using DevExpress.XtraRichEdit;
 using DevExpress.XtraRichEdit.Internal;
 
@@ -10,7 +12,7 @@ namespace DevExpress.Xpf.RichEdit {
 	/// The WPF editor control. It creates its engine in the constructor, so the document server and
 	/// the document model are there from the start.
 	/// </summary>
-	public partial class RichEditControl : Control, IRichEditControl {
+	public partial class RichEditControl : Control, IRichEditControl, ICommandAwareControl<RichEditCommandId> {
 		/// <summary>
 		/// Inherited, so bar items placed under a bar manager or ribbon that carries it find their control.
 		/// </summary>
@@ -38,6 +40,7 @@ namespace DevExpress.Xpf.RichEdit {
 
 		public InnerRichEditDocumentServer InnerControl { get { return innerControl; } }
 		public InnerRichEditDocumentServer InnerDocumentServer { get { return innerControl; } }
+		public ICommandKeyboardHandler<RichEditCommandId> KeyboardHandler { get { return innerControl.KeyboardHandler; } }
 		public RichEditCommandProvider CommandProvider { get { return commandProvider; } }
 		public Window Window { get { return Window.GetWindow(this); } }
 

@@ -1,11 +1,15 @@
 // Stand-in for the rich-text engine under an editor control: its document model and view state.
 using DevExpress.Office;
+using DevExpress.XtraRichEdit.Commands;
 using DevExpress.XtraRichEdit.Model;
 
 namespace DevExpress.XtraRichEdit.Internal {
 	public class InnerRichEditDocumentServer {
 		readonly DocumentModel documentModel = new DocumentModel();
+		readonly RichEditKeyboardHandler keyboardHandler = new RichEditKeyboardHandler();
 		public DocumentModel DocumentModel { get { return documentModel; } }
+		public RichEditKeyboardHandler KeyboardHandler { get { return keyboardHandler; } }
+		public DocumentUnit UIUnit { get; set; } = DocumentUnit.Inch;
 		public int HorizontalScrollPosition { get; private set; }
 		public int VerticalScrollPosition { get; private set; }
 		/// <summary>
