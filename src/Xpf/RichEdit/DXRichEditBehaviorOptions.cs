@@ -1,23 +1,15 @@
 using System;
 using System.Linq;
-using DevExpress.Xpf.Printing;
 using System.Windows;
-using DevExpress.XtraPrinting;
 using DevExpress.XtraRichEdit;
 using DevExpress.XtraRichEdit.API.Native;
 using DevExpress.XtraRichEdit.Export;
-using DevExpress.XtraRichEdit.Services;
 using System.ComponentModel;
-using DevExpress.XtraRichEdit.Layout;
 using DevExpress.XtraRichEdit.Localization;
 using DevExpress.Xpf.Core;
 using DevExpress.XtraRichEdit.Import;
 using System.Windows.Controls;
 using System.Windows.Input;
-using DevExpress.XtraRichEdit.Options;
-using DevExpress.XtraRichEdit.Import.OpenXml;
-using DevExpress.XtraRichEdit.Export.OpenXml;
-using DevExpress.Utils.Serializing;
 using DevExpress.Utils;
 
 namespace DevExpress.Xpf.RichEdit {

@@ -1,5 +1,4 @@
 using DevExpress.Utils.Controls;
-using DevExpress.XtraPrinting.Native;
 using DevExpress.XtraRichEdit;
 using System.ComponentModel;
 using System.Windows;

@@ -5,7 +5,6 @@ namespace DevExpress.Xpf.RichEdit {
 	using System.Collections.ObjectModel;
 	using System.Windows;
 	using System.Windows.Media;
-	using DevExpress.Utils.Options;
 	using DevExpress.Xpf.Core;
 	/// <summary>
 	/// Wraps a CommentOptions source so each of its settings can be bound in XAML, and keeps the

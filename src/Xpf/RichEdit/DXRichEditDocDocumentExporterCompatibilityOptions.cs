@@ -3,7 +3,6 @@ namespace DevExpress.Xpf.RichEdit {
 	using DevExpress.XtraRichEdit;
 	using System.ComponentModel;
 	using System.Windows;
-	using DevExpress.Utils.Options;
 	using DevExpress.Xpf.Core;
 	/// <summary>
 	/// Bindable wrapper for DocDocumentExporterCompatibilityOptions, exposing its single setting as

@@ -1,8 +1,6 @@
 using DevExpress.Utils;
 using DevExpress.Xpf.Core;
 using DevExpress.Xpf.Ribbon;
-using DevExpress.XtraRichEdit.API.Native.Implementation;
-using DevExpress.XtraRichEdit.Export.Rtf;
 using System;
 using System.Windows;
 

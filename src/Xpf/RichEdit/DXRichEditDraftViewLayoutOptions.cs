@@ -1,7 +1,6 @@
 namespace DevExpress.Xpf.RichEdit {
 	using DevExpress.XtraRichEdit;
 	using System.Windows;
-	using DevExpress.Utils.Options;
 	using DevExpress.Xpf.Core;
 	using DevExpress.XtraRichEditLocalizedDescription;
 	using SRCategoryNames = DevExpress.XtraRichEditLocalizedDescription.XtraRichEditStringId;

@@ -5,7 +5,6 @@ using System.Windows.Threading;
 
 using DevExpress.Office;
 using DevExpress.Office.Utils;
-using DevExpress.XtraPrinting;
 
 using DevExpress.XtraRichEdit;
 using System.ComponentModel;

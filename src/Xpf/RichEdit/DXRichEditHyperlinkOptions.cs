@@ -5,7 +5,6 @@ using System.Windows.Threading;
 
 using DevExpress.Office;
 using DevExpress.Office.Utils;
-using DevExpress.XtraPrinting;
 
 using DevExpress.XtraRichEdit;
 using System.ComponentModel;
@@ -36,10 +35,15 @@ namespace DevExpress.Xpf.RichEdit {
 
         #region ModifierKeys  
         /// <summary>
-        /// ModifierKeys has no coerce handler in this part of the class, so its value is not
-        /// written to Source when set and reaches it only through UpdateSourceProperties.
+        /// Like its siblings, the coerce handler writes ModifierKeys through to Source and keeps
+        /// what Source holds.
         /// </summary>
         void OnModifierKeysChanged(System.Windows.Forms.Keys oldValue, System.Windows.Forms.Keys newValue) {
+        }
+        object OnModifierKeysCoerceValue(Keys value) {
+            if(UpdateSourceProperty(() => Source.ModifierKeys = value))
+                return Source.ModifierKeys;
+            return value;
         }
         [Description("Gets or sets the modifier flags required to activate a hyperlink. The flags indicate which combination of CTRL, SHIFT, and ALT keys should be pressed before a link is clicked, to activate it. This is a dependency property.")]
         public Keys ModifierKeys {
@@ -64,8 +68,8 @@ namespace DevExpress.Xpf.RichEdit {
         #endregion
 
         /// <summary>
-        /// Unlike the other option classes this one overrides no UpdateOwnProperties here, so
-        /// engine-side changes are not pulled back by this part of the class.
+        /// Writes all three values to Source; UpdateOwnProperties pulls them back when the engine
+        /// changes them.
         /// </summary>
         protected override void UpdateSourceProperties() {
             ((DevExpress.Utils.Controls.BaseOptions)(Source)).BeginUpdate();
@@ -75,6 +79,12 @@ namespace DevExpress.Xpf.RichEdit {
             Source.ModifierKeys = ModifierKeys;
             Source.EnableUriCorrection = EnableUriCorrection;
             ((DevExpress.Utils.Controls.BaseOptions)(Source)).EndUpdate();
+        }
+
+        protected override void UpdateOwnProperties() {
+            SetPropertyValue(ShowToolTipProperty, Source.ShowToolTip);
+            SetPropertyValue(ModifierKeysProperty, Source.ModifierKeys);
+            SetPropertyValue(EnableUriCorrectionProperty, Source.EnableUriCorrection);
         }
 
         protected override Freezable CreateInstanceCore() {

@@ -1,4 +1,3 @@
-using DevExpress.Xpf.Core.Serialization;
 using DevExpress.XtraRichEdit.Export;
 using System.ComponentModel;
 using System.Windows;

@@ -2,7 +2,6 @@ using System;
 using System.Windows;
 using System.ComponentModel;
 using DevExpress.XtraRichEdit.Import;
-using DevExpress.Xpf.Core.Serialization;
 
 namespace DevExpress.Xpf.RichEdit {
     /// <summary>

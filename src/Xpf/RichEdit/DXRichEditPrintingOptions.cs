@@ -1,5 +1,4 @@
 #region #Using Directives
-using DevExpress.XtraRichEdit.Layout;
 using DevExpress.Xpf.Core;
 using DevExpress.Utils.Controls;
 using System.ComponentModel;

@@ -2,10 +2,8 @@
 using System.ComponentModel;
 using System.Windows;
 using DevExpress.Utils.Controls;
-using DevExpress.Xpf.Editors.Helpers;
 using DevExpress.XtraRichEdit;
 using System.Windows.Media;
-using DevExpress.XtraRichEdit.API.Native.Implementation;
 using DevExpress.Utils;
 #endregion
 

@@ -1,9 +1,7 @@
 namespace DevExpress.Xpf.RichEdit {
 	using System;
-	using DevExpress.XtraRichEdit.Layout;
 	using DevExpress.XtraRichEdit;
 	using System.Windows;
-	using DevExpress.Utils.Options;
 	using DevExpress.Xpf.Core;
 	using DevExpress.XtraRichEditLocalizedDescription;
 	using SRCategoryNames = DevExpress.XtraRichEditLocalizedDescription.XtraRichEditStringId;

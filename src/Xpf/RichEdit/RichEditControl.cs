@@ -27,12 +27,14 @@ namespace DevExpress.Xpf.RichEdit {
 
 		readonly InnerRichEditDocumentServer innerControl;
 		readonly RichEditCommandProvider commandProvider;
+		readonly DXRichEditControlOptions options = new DXRichEditControlOptions();
 		readonly HorizontalScrollingBehavior horizontalScrollingBehavior = new HorizontalScrollingBehavior();
 
 		public RichEditControl() {
 			DefaultStyleKey = typeof(RichEditControl);
 			innerControl = new InnerRichEditDocumentServer();
 			commandProvider = new RichEditCommandProvider(this);
+			options.SetSource(innerControl.Options);
 			// The behavior hooks the window's HwndSource, which exists only once the control is loaded.
 			Loaded += (s, e) => horizontalScrollingBehavior.Attach(this);
 			Unloaded += (s, e) => horizontalScrollingBehavior.Detach();
@@ -41,6 +43,7 @@ namespace DevExpress.Xpf.RichEdit {
 		public InnerRichEditDocumentServer InnerControl { get { return innerControl; } }
 		public InnerRichEditDocumentServer InnerDocumentServer { get { return innerControl; } }
 		public ICommandKeyboardHandler<RichEditCommandId> KeyboardHandler { get { return innerControl.KeyboardHandler; } }
+		public DXRichEditControlOptions Options { get { return options; } }
 		public RichEditCommandProvider CommandProvider { get { return commandProvider; } }
 		public Window Window { get { return Window.GetWindow(this); } }
 

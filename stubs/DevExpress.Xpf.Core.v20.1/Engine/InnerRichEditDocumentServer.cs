@@ -7,6 +7,8 @@ namespace DevExpress.XtraRichEdit.Internal {
 	public class InnerRichEditDocumentServer {
 		readonly DocumentModel documentModel = new DocumentModel();
 		readonly RichEditKeyboardHandler keyboardHandler = new RichEditKeyboardHandler();
+		readonly RichEditControlOptions options = new RichEditControlOptions();
+		public RichEditControlOptions Options { get { return options; } }
 		public DocumentModel DocumentModel { get { return documentModel; } }
 		public RichEditKeyboardHandler KeyboardHandler { get { return keyboardHandler; } }
 		public DocumentUnit UIUnit { get; set; } = DocumentUnit.Inch;

@@ -9,3 +9,16 @@ namespace DevExpress.Utils {
 		}
 	}
 }
+namespace DevExpress.Utils {
+	/// <summary>
+	/// The encoding that stands for none chosen; it reads and writes as UTF-8.
+	/// </summary>
+	public sealed class EmptyEncoding : System.Text.UTF8Encoding {
+		public static readonly EmptyEncoding Instance = new EmptyEncoding();
+		EmptyEncoding() {
+		}
+	}
+	public static class DXEncoding {
+		public static System.Text.Encoding Default { get { return System.Text.Encoding.UTF8; } }
+	}
+}

@@ -2,10 +2,13 @@
 using System;
 using System.Windows;
 
-namespace DevExpress.Xpf.Utils {
+namespace DevExpress.Xpf {
 	public static class DependencyPropertyManager {
 		public static DependencyProperty Register(string name, Type propertyType, Type ownerType, PropertyMetadata metadata) {
 			return DependencyProperty.Register(name, propertyType, ownerType, metadata);
+		}
+		public static DependencyPropertyKey RegisterReadOnly(string name, Type propertyType, Type ownerType, PropertyMetadata metadata) {
+			return DependencyProperty.RegisterReadOnly(name, propertyType, ownerType, metadata);
 		}
 	}
 }
