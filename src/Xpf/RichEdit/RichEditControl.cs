@@ -6,6 +6,7 @@ using DevExpress.Utils.Commands;
 using DevExpress.XtraRichEdit.Commands;
 using DevExpress.XtraRichEdit;
 using DevExpress.XtraRichEdit.Internal;
+using DevExpress.XtraRichEdit.Mouse;
 
 namespace DevExpress.Xpf.RichEdit {
 	/// <summary>
@@ -62,7 +63,15 @@ namespace DevExpress.Xpf.RichEdit {
 			return result;
 		}
 		protected internal virtual bool OnMouseWheelCore(OfficeMouseEventArgs e) {
-			return InnerControl.OnMouseWheel(e);
+			MouseWheelEventArgsEx args = new MouseWheelEventArgsEx(e.Buttons, e.Clicks, e.X, e.Y, e.Delta, e.IsHorizontal);
+			OnMouseWheel(args);
+			return args.Handled;
+		}
+		/// <summary>
+		/// The engine-side wheel hook: the engine scrolls the view.
+		/// </summary>
+		protected internal virtual void OnMouseWheel(MouseWheelEventArgsEx e) {
+			e.Handled = InnerControl.OnMouseWheel(e);
 		}
 		protected override void OnMouseWheel(MouseWheelEventArgs e) {
 			base.OnMouseWheel(e);

@@ -1,11 +1,10 @@
 using DevExpress.Xpf.Core;
-using DevExpress.XtraRichEdit.Languages;
 
 namespace DevExpress.XtraRichEdit.View {
 	#region LanguageView
 	public partial class LanguageView : DXDialogWindow {
 		/// <summary>
-		/// The XAML holds only an empty grid named LayoutRoot.
+		/// The XAML binds the language list and the no-proofing box to the view model.
 		/// </summary>
 		public LanguageView() {
 			InitializeComponent();

@@ -9,7 +9,7 @@ namespace DevExpress.XtraRichEdit.View {
 	#region TablePositioningView
 	public partial class TablePositioningView : DXDialogWindow {
 		/// <summary>
-		/// The XAML defines only an empty grid, so no controls come from markup.
+		/// The XAML binds the position combo boxes, the margins and move-with-text to the view model.
 		/// </summary>
 		public TablePositioningView() {
 			InitializeComponent();

@@ -8,7 +8,6 @@ using DevExpress.XtraRichEdit.Forms;
 using DevExpress.XtraRichEdit.Model;
 using DevExpress.Xpf.Editors.Settings;
 using DevExpress.Xpf.RichEdit.UI;
-using DevExpress.XtraRichEdit.UI;
 using DevExpress.XtraRichEdit;
 using DevExpress.Xpf.RichEdit.Localization;
 using DevExpress.Office.Design.Internal;

@@ -53,6 +53,9 @@ namespace DevExpress.XtraRichEdit.ViewModel {
         protected void OnUseHyperlinksChanged() {
             Controller.UseHyperlinks = UseHyperlinks;
         }
+        protected void OnUseLevelsChanged() {
+            Controller.UseLevels = UseLevels;
+        }
         /// <summary>
         /// Applies the template first so the preview control's width is measured before the
         /// controller uses it.

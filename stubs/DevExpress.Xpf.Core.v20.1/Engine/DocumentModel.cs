@@ -1,6 +1,61 @@
-// Stand-in for the rich-text engine's document model.
+// Stand-in for the rich-text engine's document model: the state that the control's dialogs read
+// and change.
+using System.Collections.Generic;
+using System.Globalization;
+using DevExpress.XtraRichEdit.Office.Internal;
+
 namespace DevExpress.XtraRichEdit.Model {
 	public class DocumentModel {
+		readonly Selection selection = new Selection();
+		readonly EncryptionInfo encryption = new EncryptionInfo();
 		public bool TrackChanges { get; set; }
+		public Selection Selection { get { return selection; } }
+		public EncryptionInfo Encryption { get { return encryption; } }
+		/// <summary>
+		/// The document's table of contents; null while it has none.
+		/// </summary>
+		public TableOfContentsSettings TableOfContents { get; set; }
+	}
+	public class Selection {
+		public CultureInfo Language { get; set; }
+		public bool? NoProof { get; set; }
+		/// <summary>
+		/// The table at the selection; null outside a table.
+		/// </summary>
+		public Table Table { get; set; }
+	}
+	public class TableOfContentsSettings {
+		public int MaxLevels { get; set; } = 3;
+		public bool UseLevels { get; set; } = true;
+		public bool ShowPageNumbers { get; set; } = true;
+		public bool RightAlignPageNumbers { get; set; } = true;
+		public bool UseHyperlinks { get; set; } = true;
+		public TableOfContentsSettings Clone() {
+			return (TableOfContentsSettings)MemberwiseClone();
+		}
+	}
+	public enum HorizontalAlignMode { None, Left, Center, Right, Inside, Outside }
+	public enum VerticalAlignMode { None, Top, Center, Bottom, Inside, Outside, Inline }
+	public enum HorizontalAnchorTypes { Column, Margin, Page }
+	public enum VerticalAnchorTypes { Margin, Page, Paragraph }
+	/// <summary>
+	/// A table, with its floating position; offsets and distances from text in twips.
+	/// </summary>
+	public class Table {
+		public HorizontalAnchorTypes HorizontalAnchor { get; set; }
+		public VerticalAnchorTypes VerticalAnchor { get; set; } = VerticalAnchorTypes.Paragraph;
+		public HorizontalAlignMode HorizontalAlign { get; set; }
+		public VerticalAlignMode VerticalAlign { get; set; }
+		public int OffsetX { get; set; }
+		public int OffsetY { get; set; }
+		public int LeftFromText { get; set; }
+		public int TopFromText { get; set; }
+		public int RightFromText { get; set; }
+		public int BottomFromText { get; set; }
+	}
+}
+namespace DevExpress.XtraRichEdit.Office.Internal {
+	public class EncryptionInfo {
+		public string Password { get; set; }
 	}
 }

@@ -5,5 +5,9 @@ namespace DevExpress.XtraRichEdit {
 	public interface IRichEditControl {
 		InnerRichEditDocumentServer InnerControl { get; }
 		InnerRichEditDocumentServer InnerDocumentServer { get; }
+		/// <summary>
+		/// Asks the user to type the password again; true when it matches.
+		/// </summary>
+		bool AskPasswordConfirmation(string password);
 	}
 }

@@ -20,3 +20,11 @@ namespace DevExpress.Office {
 		public bool IsHorizontal { get; private set; }
 	}
 }
+namespace DevExpress.XtraRichEdit.Mouse {
+	public class MouseWheelEventArgsEx : DevExpress.Office.OfficeMouseEventArgs {
+		public MouseWheelEventArgsEx(System.Windows.Forms.MouseButtons buttons, int clicks, int x, int y, int delta, bool isHorizontal)
+			: base(buttons, clicks, x, y, delta, isHorizontal) {
+		}
+		public bool Handled { get; set; }
+	}
+}

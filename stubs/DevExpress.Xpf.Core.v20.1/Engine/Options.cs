@@ -85,8 +85,9 @@ namespace DevExpress.XtraRichEdit {
 		public bool ShowToolTip { get { return showToolTip; } set { SetValue(ref showToolTip, value); } }
 		bool enableUriCorrection = true;
 		public bool EnableUriCorrection { get { return enableUriCorrection; } set { SetValue(ref enableUriCorrection, value); } }
-		System.Windows.Forms.Keys modifierKeys = System.Windows.Forms.Keys.Control;
-		public System.Windows.Forms.Keys ModifierKeys { get { return modifierKeys; } set { SetValue(ref modifierKeys, value); } }
+		// Kept as the key code, so that the options load without the Windows Forms assembly.
+		int modifierKeys = (int)System.Windows.Forms.Keys.Control;
+		public System.Windows.Forms.Keys ModifierKeys { get { return (System.Windows.Forms.Keys)modifierKeys; } set { SetValue(ref modifierKeys, (int)value); } }
 	}
 	public class RichEditLayoutOptions : BaseOptions {
 		readonly DraftViewLayoutOptions draftView = new DraftViewLayoutOptions();

@@ -22,6 +22,29 @@ namespace DevExpress.Office.Design.Internal {
 		}
 		public float Value { get; private set; }
 		public DocumentUnit Unit { get; private set; }
+		/// <summary>
+		/// Reads a number with an optional unit suffix; without one, the number is in defaultUnit.
+		/// </summary>
+		public static bool TryParse(string text, DocumentUnit defaultUnit, out UIUnit result) {
+			result = default(UIUnit);
+			if (text == null)
+				return false;
+			string value = text.Trim();
+			DocumentUnit unit = defaultUnit;
+			foreach (KeyValuePair<DocumentUnit, string> suffix in Suffixes) {
+				string mark = suffix.Value.Trim();
+				if (value.EndsWith(mark, StringComparison.OrdinalIgnoreCase)) {
+					unit = suffix.Key;
+					value = value.Substring(0, value.Length - mark.Length).Trim();
+					break;
+				}
+			}
+			float number;
+			if (!float.TryParse(value, NumberStyles.Float, CultureInfo.CurrentCulture, out number))
+				return false;
+			result = new UIUnit(number, unit);
+			return true;
+		}
 		public override string ToString() {
 			return Value.ToString(CultureInfo.CurrentCulture) + Suffixes[Unit];
 		}
@@ -37,6 +60,9 @@ namespace DevExpress.Office.Design.Internal {
 		public UIUnit ToUIUnit(int twips, DocumentUnit unit) {
 			double value = twips / TwipsPerUnit(unit);
 			return new UIUnit((float)Math.Round(value, precisions[unit]), unit);
+		}
+		public int ToTwipsUnit(UIUnit value) {
+			return (int)Math.Round(value.Value * TwipsPerUnit(value.Unit));
 		}
 		internal static double TwipsPerUnit(DocumentUnit unit) {
 			switch (unit) {

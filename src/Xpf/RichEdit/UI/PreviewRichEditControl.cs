@@ -5,10 +5,6 @@ using System.Windows.Controls;
 using DevExpress.Utils;
 using DevExpress.XtraRichEdit;
 using DevExpress.XtraRichEdit.API.Native;
-using DevExpress.XtraRichEdit.Commands.Internal;
-using DevExpress.Xpf.RichEdit.Services;
-using DevExpress.XtraRichEdit.Fields;
-using DevExpress.XtraRichEdit.Designer.DataAccess;
 using System.Windows.Controls.Primitives;
 #pragma warning disable 1591
 namespace DevExpress.Xpf.RichEdit.UI {

@@ -1,0 +1,16 @@
+using DevExpress.XtraRichEdit;
+using DevExpress.XtraRichEdit.Internal;
+
+namespace RichEditWpf.Tests {
+	/// <summary>
+	/// An editor control without WPF: the engine alone, as the dialogs' controllers see it.
+	/// </summary>
+	class TestRichEditControl : IRichEditControl {
+		readonly InnerRichEditDocumentServer server = new InnerRichEditDocumentServer();
+		public InnerRichEditDocumentServer InnerControl { get { return server; } }
+		public InnerRichEditDocumentServer InnerDocumentServer { get { return server; } }
+		public bool AskPasswordConfirmation(string password) {
+			return false;
+		}
+	}
+}
