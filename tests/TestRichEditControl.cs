@@ -12,5 +12,10 @@ namespace RichEditWpf.Tests {
 		public bool AskPasswordConfirmation(string password) {
 			return false;
 		}
+		public void ShowFontForm(DevExpress.XtraRichEdit.Model.MergedCharacterProperties characterProperties, ShowFontFormCallback callback, object callbackData) {
+		}
+		public object GetService(System.Type serviceType) {
+			return null;
+		}
 	}
 }

@@ -8,13 +8,38 @@ namespace DevExpress.XtraRichEdit.Model {
 	public class DocumentModel {
 		readonly Selection selection = new Selection();
 		readonly EncryptionInfo encryption = new EncryptionInfo();
+		readonly DocumentModelUnitConverter unitConverter = new DocumentModelUnitConverter();
+		public DocumentModelUnitConverter UnitConverter { get { return unitConverter; } }
+		readonly PieceTable mainPieceTable = new PieceTable();
 		public bool TrackChanges { get; set; }
+		public PieceTable MainPieceTable { get { return mainPieceTable; } }
+		/// <summary>
+		/// Adds the character, in its font, as a run of the main text.
+		/// </summary>
+		public void InsertSymbol(char symbol, string fontName) {
+			mainPieceTable.Runs.Add(new TextRun(symbol.ToString(), new CharacterProperties(new CharacterFormattingBase() { FontName = fontName })));
+		}
 		public Selection Selection { get { return selection; } }
 		public EncryptionInfo Encryption { get { return encryption; } }
 		/// <summary>
 		/// The document's table of contents; null while it has none.
 		/// </summary>
 		public TableOfContentsSettings TableOfContents { get; set; }
+	}
+	public class TextRun {
+		public TextRun(string text, CharacterProperties characterProperties) {
+			Text = text;
+			CharacterProperties = characterProperties;
+		}
+		public string Text { get; private set; }
+		public CharacterProperties CharacterProperties { get; private set; }
+	}
+	public class RunCollection : List<TextRun> {
+		public TextRun First { get { return Count > 0 ? this[0] : null; } }
+	}
+	public class PieceTable {
+		readonly RunCollection runs = new RunCollection();
+		public RunCollection Runs { get { return runs; } }
 	}
 	public class Selection {
 		public CultureInfo Language { get; set; }
@@ -23,6 +48,12 @@ namespace DevExpress.XtraRichEdit.Model {
 		/// The table at the selection; null outside a table.
 		/// </summary>
 		public Table Table { get; set; }
+		/// <summary>
+		/// The levels of the list at the selection, and the level of the selected paragraph; null
+		/// outside a list.
+		/// </summary>
+		public ListLevelCollection<ListLevel> ListLevels { get; set; }
+		public int ListLevelIndex { get; set; }
 	}
 	public class TableOfContentsSettings {
 		public int MaxLevels { get; set; } = 3;

@@ -9,5 +9,10 @@ namespace DevExpress.XtraRichEdit {
 		/// Asks the user to type the password again; true when it matches.
 		/// </summary>
 		bool AskPasswordConfirmation(string password);
+		/// <summary>
+		/// Shows the font form over the properties; on OK the callback gets them with the data.
+		/// </summary>
+		void ShowFontForm(Model.MergedCharacterProperties characterProperties, ShowFontFormCallback callback, object callbackData);
+		object GetService(System.Type serviceType);
 	}
 }

@@ -14,7 +14,6 @@ using System.Windows.Media;
 using DevExpress.XtraRichEdit.Model;
 using DevExpress.Office.NumberConverters;
 using System.Windows.Markup;
-using DevExpress.XtraRichEdit.Unicode;
 using DevExpress.Office;
 
 namespace DevExpress.Xpf.RichEdit.ViewModel {
