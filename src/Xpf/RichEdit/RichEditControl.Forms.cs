@@ -3,7 +3,7 @@ using System.Windows.Controls;
 using DevExpress.Xpf.Core;
 using DevExpress.XtraRichEdit.Forms;
 using DevExpress.XtraRichEdit.Model;
-using DevExpress.XtraRichEdit.Office.Internal;
+using DevExpress.XtraRichEdit.Internal;
 using DevExpress.XtraRichEdit.View;
 using DevExpress.XtraRichEdit.ViewModel;
 

@@ -64,7 +64,7 @@ namespace DevExpress.XtraRichEdit.Drawing {
 						y += unitConverter.LayoutUnitsToPixelsF (widths[i * 2 + 1], dpi);
 						advanceWidths[i + index] = width;
 						cluster[i + index] = new Point(0, y - dy);
-						if (i < widths.Length - 1)
+						if (i < widths.Length / 2 - 1)
 							lastXTrace += width;
 					}
 				}

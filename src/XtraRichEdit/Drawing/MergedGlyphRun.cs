@@ -35,7 +35,7 @@ namespace DevExpress.XtraRichEdit.Drawing {
 		public System.Drawing.Drawing2D.Matrix AdditionalTransform { get { return this.additionalTransform; } }
 		public int GlyphCount { get; set; }
 		public bool TryMerge(WpfFontInfo fontInfo, int x, int y, Color foreColor, GdiTextViewInfo textViewInfo, System.Drawing.Drawing2D.Matrix additionalTransform, AdvancedCharacterMeasuringOptions options) {
-			if (((textViewInfo is GdiTextViewInfoDxDy) == (textViewInfo is GdiTextViewInfoDxDy)) &&
+			if (((textViewInfo is GdiTextViewInfoDxDy) == (this.items[0].TextViewInfo is GdiTextViewInfoDxDy)) &&
 				(this.fontInfo == fontInfo) && this.y == y) {
 				// Colours are compared by ARGB because Color equality also compares names, so a
 				// named colour and an equal ARGB colour would not match. The transform is compared

@@ -2,7 +2,6 @@ using System.Windows;
 using System.Windows.Controls;
 using DevExpress.Utils;
 using DevExpress.XtraRichEdit.Internal;
-using DevExpress.XtraRichEdit.Office.Internal;
 namespace DevExpress.XtraRichEdit.Forms {
     public partial class EncryptDocumentControl: UserControl, Xpf.Core.IDialogContent {
         readonly IRichEditControl control;

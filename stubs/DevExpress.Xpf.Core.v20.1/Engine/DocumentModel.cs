@@ -2,10 +2,10 @@
 // and change.
 using System.Collections.Generic;
 using System.Globalization;
-using DevExpress.XtraRichEdit.Office.Internal;
+using DevExpress.XtraRichEdit.Internal;
 
 namespace DevExpress.XtraRichEdit.Model {
-	public class DocumentModel {
+	public class DocumentModel : DevExpress.Office.Model.DocumentModelBase<DocumentFormat> {
 		readonly Selection selection = new Selection();
 		readonly EncryptionInfo encryption = new EncryptionInfo();
 		readonly DocumentModelUnitConverter unitConverter = new DocumentModelUnitConverter();
@@ -85,7 +85,7 @@ namespace DevExpress.XtraRichEdit.Model {
 		public int BottomFromText { get; set; }
 	}
 }
-namespace DevExpress.XtraRichEdit.Office.Internal {
+namespace DevExpress.XtraRichEdit.Internal {
 	public class EncryptionInfo {
 		public string Password { get; set; }
 	}

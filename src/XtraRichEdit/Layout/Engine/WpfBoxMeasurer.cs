@@ -3,13 +3,10 @@ using System.Drawing;
 using DevExpress.XtraRichEdit.Model;
 using System.Drawing.Imaging;
 using DevExpress.Office.Layout;
-using DevExpress.XtraRichEdit.Export.OpenXml;
 using DevExpress.XtraRichEdit.Layout.Export;
 using DevExpress.Office.Drawing;
 using DevExpress.XtraRichEdit.Internal;
-using DevExpress.XtraRichEdit.Layout.Boxes;
 using DevExpress.XtraRichEdit.Layout;
-using DevExpress.XtraRichEdit.Layout.ObjectModel;
 using DevExpress.XtraRichEdit.Layout.Engine;
 
 namespace DevExpress.XtraRichEdit.Layout.Engine {

@@ -1,0 +1,7 @@
+namespace DevExpress.Office.Internal {
+	public static class XpfTypeConverter {
+		public static System.Windows.Media.Color ToPlatformColor(System.Drawing.Color color) {
+			return System.Windows.Media.Color.FromArgb(color.A, color.R, color.G, color.B);
+		}
+	}
+}
