@@ -10,6 +10,8 @@ using DevExpress.Office.Drawing;
 using DevExpress.Office.Internal;
 using DevExpress.Office.Layout;
 using DevExpress.Office.Utils;
+using DevExpress.Xpf.RichEdit;
+using DevExpress.XtraRichEdit.Model;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraRichEdit.Layout.Engine;
 using Matrix = System.Drawing.Drawing2D.Matrix;
@@ -204,6 +206,58 @@ namespace DevExpress.XtraRichEdit.Drawing {
 			SetWidthHeightInPixels(result, boundsF.Width, boundsF.Height);
 		}
 
+		#region Groups and canvases
+		/// <summary>
+		/// Draws a group's items, placed, rotated and clipped inside the group's bounds.
+		/// </summary>
+		public void DrawGroupShape(ModelGroup groupShape, System.Drawing.Rectangle bounds, bool renderEffects) {
+			GroupShapeInfoProvider provider = new GroupShapeInfoProvider();
+			provider.Calculate(groupShape, ToPixelRect(bounds));
+			DrawContainer(provider, bounds, renderEffects);
+		}
+		public void DrawCanvas(ModelCanvas canvas, System.Drawing.Rectangle bounds, bool renderEffects) {
+			GroupShapeInfoProvider provider = new GroupShapeInfoProvider();
+			provider.Calculate(canvas, ToPixelRect(bounds));
+			DrawContainer(provider, bounds, renderEffects);
+		}
+		Rect ToPixelRect(System.Drawing.Rectangle bounds) {
+			return new Rect(LayoutUnitsToPixelsX(bounds.X), LayoutUnitsToPixelsY(bounds.Y), LayoutUnitsToPixelsX(bounds.Width), LayoutUnitsToPixelsY(bounds.Height));
+		}
+		/// <summary>
+		/// The provider's infos are read back in the order it made them: a container's own shape,
+		/// then its children depth first.
+		/// </summary>
+		void DrawContainer(GroupShapeInfoProvider provider, System.Drawing.Rectangle bounds, bool renderEffects) {
+			ContainerDrawingObjectViewInfo info = provider.GetNextGroupInfo();
+			Canvas host = CreateObject<Canvas>();
+			host.Children.Clear();
+			SetPosition(host, bounds);
+			SetWidthHeightInPixels(host, (float)info.Bounds.Width, (float)info.Bounds.Height);
+			Geometry clip = new RectangleGeometry(info.Bounds);
+			host.Clip = host.Clip != null ? Geometry.Combine(host.Clip, clip, GeometryCombineMode.Intersect, null) : clip;
+			System.Windows.Media.Matrix matrix = info.Matrix;
+			if (host.RenderTransform != null)
+				matrix.Append(host.RenderTransform.Value);
+			host.RenderTransform = new MatrixTransform(matrix);
+			DrawContainerItems(provider, info, host, renderEffects);
+		}
+		void DrawContainerItems(GroupShapeInfoProvider provider, ContainerDrawingObjectViewInfo info, Canvas host, bool renderEffects) {
+			if (info.CreateShape() != null)
+				AddShapeVisual(host, provider.GetNextInfo(), renderEffects);
+			foreach (IDrawingObject drawingObject in info.DrawingObjects) {
+				if (drawingObject is ModelGroup)
+					DrawContainerItems(provider, provider.GetNextGroupInfo(), host, renderEffects);
+				else if (drawingObject is ModelShapeBase)
+					AddShapeVisual(host, provider.GetNextInfo(), renderEffects);
+			}
+		}
+		static void AddShapeVisual(Canvas host, ShapeInfo shapeInfo, bool renderEffects) {
+			XpfVisualHost element = new XpfVisualHost(shapeInfo.Renderer.CreateVisual(renderEffects));
+			element.RenderTransform = new MatrixTransform(shapeInfo.GetPlacement());
+			host.Children.Add(element);
+		}
+		#endregion
+
 		#region Positions and sizes
 		protected float LayoutUnitsToPixelsX(float value) {
 			return unitConverter.LayoutUnitsToPixelsF(value, DpiX) * ZoomFactor;
@@ -267,6 +321,20 @@ namespace DevExpress.XtraRichEdit.Drawing {
 		public XpfDrawingSurface Surface { get { return surface; } }
 		protected internal override T CreateObject<T>() {
 			return surface.CreateObject<T>();
+		}
+	}
+	/// <summary>
+	/// An element that shows one visual.
+	/// </summary>
+	class XpfVisualHost : FrameworkElement {
+		readonly Visual visual;
+		public XpfVisualHost(Visual visual) {
+			this.visual = visual;
+			AddVisualChild(visual);
+		}
+		protected override int VisualChildrenCount { get { return 1; } }
+		protected override Visual GetVisualChild(int index) {
+			return visual;
 		}
 	}
 }

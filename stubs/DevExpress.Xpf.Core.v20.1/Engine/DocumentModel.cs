@@ -10,7 +10,12 @@ namespace DevExpress.XtraRichEdit.Model {
 		readonly EncryptionInfo encryption = new EncryptionInfo();
 		readonly DocumentModelUnitConverter unitConverter = new DocumentModelUnitConverter();
 		public DocumentModelUnitConverter UnitConverter { get { return unitConverter; } }
-		readonly PieceTable mainPieceTable = new PieceTable();
+		readonly PieceTable mainPieceTable;
+		public DocumentModel() {
+			mainPieceTable = new PieceTable(this);
+			ToDocumentLayoutUnitConverter = new DocumentModelUnitToLayoutUnitConverter(300f);
+		}
+		public DocumentModelUnitToLayoutUnitConverter ToDocumentLayoutUnitConverter { get; private set; }
 		public bool TrackChanges { get; set; }
 		public PieceTable MainPieceTable { get { return mainPieceTable; } }
 		/// <summary>
@@ -39,6 +44,10 @@ namespace DevExpress.XtraRichEdit.Model {
 	}
 	public class PieceTable {
 		readonly RunCollection runs = new RunCollection();
+		public PieceTable(DocumentModel documentModel) {
+			DocumentModel = documentModel;
+		}
+		public DocumentModel DocumentModel { get; private set; }
 		public RunCollection Runs { get { return runs; } }
 	}
 	public class Selection {

@@ -26,6 +26,9 @@ namespace DevExpress.Office.Layout {
 		public float LayoutUnitsToPixelsF(float value, float dpi) {
 			return value * dpi / LayoutUnitsPerInch;
 		}
+		public int LayoutUnitsToPixels(int value) {
+			return LayoutUnitsToPixels(value, 96f);
+		}
 		public int LayoutUnitsToPixels(int value, float dpi) {
 			return (int)Math.Round(LayoutUnitsToPixelsF(value, dpi));
 		}
