@@ -7,6 +7,7 @@ namespace RichEditWpf.Tests {
 	/// </summary>
 	class TestRichEditControl : IRichEditControl {
 		readonly InnerRichEditDocumentServer server = new InnerRichEditDocumentServer();
+		public DocumentViewDirection DocumentViewDirection { get { return server.DocumentViewDirection; } }
 		public InnerRichEditDocumentServer InnerControl { get { return server; } }
 		public InnerRichEditDocumentServer InnerDocumentServer { get { return server; } }
 		public bool AskPasswordConfirmation(string password) {

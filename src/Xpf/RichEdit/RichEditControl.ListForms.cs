@@ -10,6 +10,8 @@ using DevExpress.Xpf.RichEdit.UI;
 using DevExpress.Xpf.RichEdit.ViewModel;
 using DevExpress.XtraRichEdit;
 using DevExpress.XtraRichEdit.Model;
+using DevExpress.XtraRichEdit.Services;
+using DevExpress.XtraRichEdit.Services.Implementation;
 
 namespace DevExpress.Xpf.RichEdit {
 	/// <summary>
@@ -17,10 +19,13 @@ namespace DevExpress.Xpf.RichEdit {
 	/// </summary>
 	public partial class RichEditControl {
 		readonly InputLanguageService inputLanguageService = new InputLanguageService();
+		readonly IRichEditPrintingService printingService = new RichEditPrintingService();
 
 		public object GetService(Type serviceType) {
 			if (serviceType == typeof(IInputLanguageService))
 				return inputLanguageService;
+			if (serviceType == typeof(IRichEditPrintingService))
+				return printingService;
 			return null;
 		}
 		/// <summary>

@@ -2,6 +2,10 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
 using DevExpress.Office;
+using DevExpress.XtraPrinting;
+using DevExpress.XtraRichEdit.Printing;
+using DevExpress.XtraRichEdit.Services;
+using DevExpress.XtraRichEdit.Services.Implementation;
 using DevExpress.Utils.Commands;
 using DevExpress.XtraRichEdit.Commands;
 using DevExpress.XtraRichEdit;
@@ -13,7 +17,7 @@ namespace DevExpress.Xpf.RichEdit {
 	/// The WPF editor control. It creates its engine in the constructor, so the document server and
 	/// the document model are there from the start.
 	/// </summary>
-	public partial class RichEditControl : Control, IRichEditControl, ICommandAwareControl<RichEditCommandId> {
+	public partial class RichEditControl : Control, IRichEditControl, ICommandAwareControl<RichEditCommandId>, IBasePrintable {
 		/// <summary>
 		/// Inherited, so bar items placed under a bar manager or ribbon that carries it find their control.
 		/// </summary>
@@ -47,6 +51,22 @@ namespace DevExpress.Xpf.RichEdit {
 		public DXRichEditControlOptions Options { get { return options; } }
 		public RichEditCommandProvider CommandProvider { get { return commandProvider; } }
 		public Window Window { get { return Window.GetWindow(this); } }
+		public DocumentViewDirection DocumentViewDirection {
+			get { return innerControl.DocumentViewDirection; }
+			set { innerControl.DocumentViewDirection = value; }
+		}
+		/// <summary>
+		/// The pages of the control's document, as the printer lays them out.
+		/// </summary>
+		public System.Windows.Documents.DocumentPaginator GetPaginator() {
+			return new XpfRichEditPrinter(InnerDocumentServer).GetPaginator();
+		}
+		/// <summary>
+		/// Shows the print preview through the control's printing service.
+		/// </summary>
+		public void ShowPrintPreview() {
+			((IRichEditPrintingService)GetService(typeof(IRichEditPrintingService))).ShowPrintPreview(this);
+		}
 
 		protected internal System.Windows.Forms.MouseButtons ObtainPressedMouseButtons() {
 			System.Windows.Forms.MouseButtons result = System.Windows.Forms.MouseButtons.None;

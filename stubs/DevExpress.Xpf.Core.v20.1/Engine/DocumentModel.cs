@@ -16,6 +16,7 @@ namespace DevExpress.XtraRichEdit.Model {
 			ToDocumentLayoutUnitConverter = new DocumentModelUnitToLayoutUnitConverter(300f);
 		}
 		public DocumentModelUnitToLayoutUnitConverter ToDocumentLayoutUnitConverter { get; private set; }
+		public PageSettings PageSettings { get; } = new PageSettings();
 		public bool TrackChanges { get; set; }
 		public PieceTable MainPieceTable { get { return mainPieceTable; } }
 		/// <summary>
@@ -38,6 +39,26 @@ namespace DevExpress.XtraRichEdit.Model {
 		}
 		public string Text { get; private set; }
 		public CharacterProperties CharacterProperties { get; private set; }
+	}
+	/// <summary>
+	/// An inline picture of the text, its size in model units.
+	/// </summary>
+	public class PictureRun : TextRun {
+		public PictureRun(DevExpress.Office.Utils.OfficeImage image, System.Drawing.Size size)
+			: base(string.Empty, new CharacterProperties(new CharacterFormattingBase())) {
+			Image = image;
+			Size = size;
+		}
+		public DevExpress.Office.Utils.OfficeImage Image { get; private set; }
+		public System.Drawing.Size Size { get; private set; }
+	}
+	/// <summary>
+	/// The page size and margins, in twips.
+	/// </summary>
+	public class PageSettings {
+		public int Width { get; set; } = 12240;
+		public int Height { get; set; } = 15840;
+		public PageMargins Margins { get; set; } = PageMarginsProvider.GetNormalMarginsInTwips();
 	}
 	public class RunCollection : List<TextRun> {
 		public TextRun First { get { return Count > 0 ? this[0] : null; } }

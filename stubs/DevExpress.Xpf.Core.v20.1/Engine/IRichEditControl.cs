@@ -2,7 +2,12 @@
 using DevExpress.XtraRichEdit.Internal;
 
 namespace DevExpress.XtraRichEdit {
+	public enum DocumentViewDirection { LeftToRight, RightToLeft }
+	public interface IRichEditDocumentServer {
+		Model.DocumentModel DocumentModel { get; }
+	}
 	public interface IRichEditControl {
+		DocumentViewDirection DocumentViewDirection { get; }
 		InnerRichEditDocumentServer InnerControl { get; }
 		InnerRichEditDocumentServer InnerDocumentServer { get; }
 		/// <summary>
@@ -14,5 +19,10 @@ namespace DevExpress.XtraRichEdit {
 		/// </summary>
 		void ShowFontForm(Model.MergedCharacterProperties characterProperties, ShowFontFormCallback callback, object callbackData);
 		object GetService(System.Type serviceType);
+	}
+}
+namespace DevExpress.XtraRichEdit.Services {
+	public interface IRichEditPrintingService {
+		void ShowPrintPreview(IRichEditControl control);
 	}
 }

@@ -4,7 +4,7 @@ using DevExpress.XtraRichEdit.Commands;
 using DevExpress.XtraRichEdit.Model;
 
 namespace DevExpress.XtraRichEdit.Internal {
-	public class InnerRichEditDocumentServer {
+	public class InnerRichEditDocumentServer : IRichEditDocumentServer {
 		readonly DocumentModel documentModel = new DocumentModel();
 		readonly RichEditKeyboardHandler keyboardHandler = new RichEditKeyboardHandler();
 		readonly RichEditControlOptions options = new RichEditControlOptions();
@@ -12,6 +12,7 @@ namespace DevExpress.XtraRichEdit.Internal {
 		public DocumentModel DocumentModel { get { return documentModel; } }
 		public RichEditKeyboardHandler KeyboardHandler { get { return keyboardHandler; } }
 		public DocumentUnit UIUnit { get; set; } = DocumentUnit.Inch;
+		public DocumentViewDirection DocumentViewDirection { get; set; }
 		public int HorizontalScrollPosition { get; private set; }
 		public int VerticalScrollPosition { get; private set; }
 		/// <summary>

@@ -233,7 +233,8 @@ namespace DevExpress.XtraRichEdit.Layout.Engine {
 		}
 		public TextViewInfoCache TextViewInfoCache { get { return textViewInfoCache; } }
 		public override void MeasureText(BoxInfo boxInfo, string text, FontInfo fontInfo, AdvancedCharacterMeasuringOptions options) {
-			boxInfo.Size = CreateTextViewInfo(boxInfo, text, fontInfo, options).Size;
+			TextViewInfo textViewInfo = CreateTextViewInfo(boxInfo, text, fontInfo, options);
+			boxInfo.Size = textViewInfo != null ? textViewInfo.Size : System.Drawing.Size.Empty;
 		}
 		protected internal override TextViewInfo CreateTextViewInfo(BoxInfo boxInfo, string text, FontInfo fontInfo, AdvancedCharacterMeasuringOptions options) {
 			System.Windows.FontStyle style = fontInfo.Italic ? System.Windows.FontStyles.Italic : System.Windows.FontStyles.Normal;

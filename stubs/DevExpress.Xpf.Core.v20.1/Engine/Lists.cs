@@ -16,6 +16,11 @@ namespace DevExpress.XtraRichEdit.Model {
 		public bool FontBold { get; set; }
 		public bool FontItalic { get; set; }
 		public UnderlineType FontUnderlineType { get; set; }
+		public System.Drawing.Color ForeColor { get; set; }
+		/// <summary>
+		/// The highlight behind the text; empty for none.
+		/// </summary>
+		public System.Drawing.Color BackColor { get; set; }
 		public CharacterFormattingBase Clone() {
 			return (CharacterFormattingBase)MemberwiseClone();
 		}

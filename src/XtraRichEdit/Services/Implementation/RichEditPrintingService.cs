@@ -4,7 +4,6 @@ using DevExpress.Xpf.Printing;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraPrinting.XamlExport;
 using DevExpress.XtraRichEdit.Internal;
-using DevExpress.XtraRichEdit.IO;
 using DevExpress.XtraRichEdit.Layout.Export;
 using DevExpress.XtraRichEdit.Printing;
 using DevExpress.XtraRichEdit.Services;
