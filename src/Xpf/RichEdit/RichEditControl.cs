@@ -1,6 +1,8 @@
 using System.Windows;
 using System.Windows.Controls;
+using System.Windows.Data;
 using System.Windows.Input;
+using DevExpress.Xpf.RichEdit.Ruler;
 using DevExpress.Office;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraRichEdit.Printing;
@@ -34,12 +36,23 @@ namespace DevExpress.Xpf.RichEdit {
 		readonly RichEditCommandProvider commandProvider;
 		readonly DXRichEditControlOptions options = new DXRichEditControlOptions();
 		readonly HorizontalScrollingBehavior horizontalScrollingBehavior = new HorizontalScrollingBehavior();
+		readonly HorizontalRulerControl horizontalRuler;
+		readonly VerticalRulerControl verticalRuler;
 
 		public RichEditControl() {
 			DefaultStyleKey = typeof(RichEditControl);
 			innerControl = new InnerRichEditDocumentServer();
 			commandProvider = new RichEditCommandProvider(this);
 			options.SetSource(innerControl.Options);
+			// The rulers are shown or hidden as the ruler options say.
+			horizontalRuler = new HorizontalRulerControl(this);
+			horizontalRuler.SetBinding(VisibilityProperty, new Binding("Options.HorizontalRuler.Visibility") { Source = this, Converter = new RulerVisibilityConverter() });
+			verticalRuler = new VerticalRulerControl(this);
+			verticalRuler.SetBinding(VisibilityProperty, new Binding("Options.VerticalRuler.Visibility") { Source = this, Converter = new RulerVisibilityConverter() });
+			Loaded += (s, e) => {
+				horizontalRuler.Reset();
+				verticalRuler.Reset();
+			};
 			// The behavior hooks the window's HwndSource, which exists only once the control is loaded.
 			Loaded += (s, e) => horizontalScrollingBehavior.Attach(this);
 			Unloaded += (s, e) => horizontalScrollingBehavior.Detach();
@@ -49,6 +62,8 @@ namespace DevExpress.Xpf.RichEdit {
 		public InnerRichEditDocumentServer InnerDocumentServer { get { return innerControl; } }
 		public ICommandKeyboardHandler<RichEditCommandId> KeyboardHandler { get { return innerControl.KeyboardHandler; } }
 		public DXRichEditControlOptions Options { get { return options; } }
+		public HorizontalRulerControl HorizontalRuler { get { return horizontalRuler; } }
+		public VerticalRulerControl VerticalRuler { get { return verticalRuler; } }
 		public RichEditCommandProvider CommandProvider { get { return commandProvider; } }
 		public Window Window { get { return Window.GetWindow(this); } }
 		public DocumentViewDirection DocumentViewDirection {
@@ -97,6 +112,17 @@ namespace DevExpress.Xpf.RichEdit {
 			base.OnMouseWheel(e);
 			if (!e.Handled)
 				e.Handled = OnMouseWheelCore(new OfficeMouseEventArgs(ObtainPressedMouseButtons(), 0, 0, 0, e.Delta, false));
+		}
+	}
+	/// <summary>
+	/// A hidden ruler is collapsed; an automatic or visible one is shown.
+	/// </summary>
+	class RulerVisibilityConverter : IValueConverter {
+		public object Convert(object value, System.Type targetType, object parameter, System.Globalization.CultureInfo culture) {
+			return value is RichEditRulerVisibility && (RichEditRulerVisibility)value == RichEditRulerVisibility.Hidden ? Visibility.Collapsed : Visibility.Visible;
+		}
+		public object ConvertBack(object value, System.Type targetType, object parameter, System.Globalization.CultureInfo culture) {
+			throw new System.NotSupportedException();
 		}
 	}
 }

@@ -17,6 +17,7 @@ namespace DevExpress.XtraRichEdit.Model {
 		}
 		public DocumentModelUnitToLayoutUnitConverter ToDocumentLayoutUnitConverter { get; private set; }
 		public PageSettings PageSettings { get; } = new PageSettings();
+		public SectionProperties SectionProperties { get; } = new SectionProperties();
 		public bool TrackChanges { get; set; }
 		public PieceTable MainPieceTable { get { return mainPieceTable; } }
 		/// <summary>
@@ -83,6 +84,11 @@ namespace DevExpress.XtraRichEdit.Model {
 		/// outside a list.
 		/// </summary>
 		public ListLevelCollection<ListLevel> ListLevels { get; set; }
+		/// <summary>
+		/// The paragraph at the selection, and the table cell it lies in (null outside a table).
+		/// </summary>
+		public Paragraph Paragraph { get; set; } = new Paragraph();
+		public DevExpress.XtraRichEdit.Layout.TableLayout.TableCellViewInfo TableCellViewInfo { get; set; }
 		public int ListLevelIndex { get; set; }
 	}
 	public class TableOfContentsSettings {

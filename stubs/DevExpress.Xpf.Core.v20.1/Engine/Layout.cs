@@ -16,6 +16,7 @@ namespace DevExpress.Office.Layout {
 	/// one with as many units per inch as the screen's dpi lays out in pixels.
 	/// </summary>
 	public class DocumentLayoutUnitConverter {
+		public const int DocumentsPerInch = 300;
 		readonly float LayoutUnitsPerInch;
 		public DocumentLayoutUnitConverter()
 			: this(300f) {
@@ -31,6 +32,9 @@ namespace DevExpress.Office.Layout {
 		}
 		public int LayoutUnitsToPixels(int value, float dpi) {
 			return (int)Math.Round(LayoutUnitsToPixelsF(value, dpi));
+		}
+		public int PixelsToLayoutUnits(float pixels) {
+			return PixelsToLayoutUnits(pixels, 96f);
 		}
 		public int PixelsToLayoutUnits(float pixels, float dpi) {
 			return (int)Math.Round(pixels * LayoutUnitsPerInch / dpi);

@@ -1,13 +1,10 @@
-using DevExpress.XtraRichEdit.Fields;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.Office;
-using DevExpress.Office.History;
 using DevExpress.Office.Internal;
 using DevExpress.Office.Utils;
-using DevExpress.Office.Services;
 using DevExpress.XtraRichEdit;
 using DevExpress.XtraRichEdit.Forms;
 using DevExpress.XtraRichEdit.Internal;
@@ -100,6 +97,18 @@ namespace DevExpress.Xpf.RichEdit.Ruler {
 		}
 		protected override LeftBottomHotZone CreateLeftBottomHotZone(Rectangle bounds, int leftIndent, FirstLineIndentHotZone firstLineHotZone, int leftBorder, int rightBorder) {
 			return new RtlStartBottomHotZone(Control, bounds, leftIndent, firstLineHotZone);
+		}
+		protected internal override TableHotZone CreateTableHotZone(Rectangle bounds, int borderIndex, TableViewInfo tableViewInfo, TableCell tableCell) {
+			return new RtlTableHotZone(Control, bounds, borderIndex, tableViewInfo, tableCell);
+		}
+		protected internal override TableLeftBorderHotZone CreateTableLeftBorderHotZone(Rectangle bounds, int borderIndex, TableViewInfo tableViewInfo, TableCell tableCell) {
+			return new RtlTableLeftBorderHotZone(Control, bounds, borderIndex, tableViewInfo, tableCell);
+		}
+		protected internal override LeftColumnResizerHotZone CreateLeftColumnResizerHotZone(Rectangle bounds, int columnIndex) {
+			return new RtlLeftColumnResizerHotZone(Control, bounds, columnIndex);
+		}
+		protected internal override RightColumnResizerHotZone CreateRightColumnResizerHotZone(Rectangle bounds, int columnIndex) {
+			return new RtlRightColumnResizerHotZone(Control, bounds, columnIndex);
 		}
 		protected internal override TabHotZone CreateTabHotZone(TabInfo tabInfo, Rectangle bounds) {
 			// Left and Right alignments get right-to-left hot zones. Center and Decimal reuse the
@@ -251,9 +260,10 @@ namespace DevExpress.Xpf.RichEdit.Ruler {
 		}
 		protected override int CalculateNewValue(RulerPosition rulerPosition) {
 			Point mousePosition = rulerPosition.MousePosition;
-			// Unlike the left resizer, this value is measured from the column's left edge and is
-			// not converted to model units.
-			return ((int)((mousePosition.X - RulerViewInfo.ActiveAreaCollection[ColumnIndex].Left) / ZoomFactor));
+			// Unlike the left resizer, this value is measured from the column's left edge; like it,
+			// the result is converted to model units.
+			int docPosition = (int)((mousePosition.X - RulerViewInfo.ActiveAreaCollection[ColumnIndex].Left) / ZoomFactor);
+			return RulerViewInfo.ToDocumentLayoutUnitConverter.ToModelUnits(docPosition);
 		}
 		protected internal override int GetVisualFeedbackValue(RulerPosition rulerPosition, PageViewInfo pageViewInfo) {
 			// The last active area reports the section's left margin, which in right-to-left is
