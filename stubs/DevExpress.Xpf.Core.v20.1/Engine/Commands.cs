@@ -14,6 +14,19 @@ namespace DevExpress.XtraRichEdit.Commands {
 		public static readonly RichEditCommandId ToggleFontBold = new RichEditCommandId(7);
 		public static readonly RichEditCommandId ToggleFontItalic = new RichEditCommandId(8);
 		public static readonly RichEditCommandId ToggleFontUnderline = new RichEditCommandId(9);
+		public static readonly RichEditCommandId ChangeTableCellsBorderLineStyle = new RichEditCommandId(10);
+		public static readonly RichEditCommandId ChangeTableCellsBorderLineWeight = new RichEditCommandId(11);
+		public static readonly RichEditCommandId ChangeTableCellsBorderColor = new RichEditCommandId(12);
+		public static readonly RichEditCommandId ToggleTableCellsBottomBorder = new RichEditCommandId(13);
+		public static readonly RichEditCommandId ToggleTableCellsTopBorder = new RichEditCommandId(14);
+		public static readonly RichEditCommandId ToggleTableCellsLeftBorder = new RichEditCommandId(15);
+		public static readonly RichEditCommandId ToggleTableCellsRightBorder = new RichEditCommandId(16);
+		public static readonly RichEditCommandId ResetTableCellsAllBorders = new RichEditCommandId(17);
+		public static readonly RichEditCommandId ToggleTableCellsAllBorders = new RichEditCommandId(18);
+		public static readonly RichEditCommandId ToggleTableCellsOutsideBorder = new RichEditCommandId(19);
+		public static readonly RichEditCommandId ToggleTableCellsInsideBorder = new RichEditCommandId(20);
+		public static readonly RichEditCommandId ToggleTableCellsInsideHorizontalBorder = new RichEditCommandId(21);
+		public static readonly RichEditCommandId ToggleTableCellsInsideVerticalBorder = new RichEditCommandId(22);
 		readonly int id;
 		public RichEditCommandId(int id) {
 			this.id = id;
@@ -52,5 +65,6 @@ namespace DevExpress.Utils.Commands {
 	}
 	public interface ICommandAwareControl<T> {
 		ICommandKeyboardHandler<T> KeyboardHandler { get; }
+		Command CreateCommand(T commandId);
 	}
 }

@@ -14,12 +14,24 @@ namespace DevExpress.XtraRichEdit.Model {
 		public DocumentModel() {
 			mainPieceTable = new PieceTable(this);
 			ToDocumentLayoutUnitConverter = new DocumentModelUnitToLayoutUnitConverter(300f);
+			TableStyles = new TableStyleCollection(this);
 		}
 		public DocumentModelUnitToLayoutUnitConverter ToDocumentLayoutUnitConverter { get; private set; }
 		public PageSettings PageSettings { get; } = new PageSettings();
 		public SectionProperties SectionProperties { get; } = new SectionProperties();
 		public bool TrackChanges { get; set; }
 		public PieceTable MainPieceTable { get { return mainPieceTable; } }
+		public PieceTable ActivePieceTable { get { return mainPieceTable; } }
+		public TableStyleCollection TableStyles { get; private set; }
+		public DocumentCache Cache { get; } = new DocumentCache();
+		public DocumentSettings DocumentSettings { get; } = new DocumentSettings();
+		public BorderInfoRepository TableBorderInfoRepository { get; } = new BorderInfoRepository();
+		/// <summary>
+		/// The colour at the index of the document's colour cache.
+		/// </summary>
+		public System.Drawing.Color GetColor(int index) {
+			return index >= 0 && index < Cache.ColorModelInfoCache.Count ? Cache.ColorModelInfoCache[index] : System.Drawing.Color.Empty;
+		}
 		/// <summary>
 		/// Adds the character, in its font, as a run of the main text.
 		/// </summary>
@@ -66,6 +78,8 @@ namespace DevExpress.XtraRichEdit.Model {
 	}
 	public class PieceTable {
 		readonly RunCollection runs = new RunCollection();
+		readonly List<Table> tables = new List<Table>();
+		public List<Table> Tables { get { return tables; } }
 		public PieceTable(DocumentModel documentModel) {
 			DocumentModel = documentModel;
 		}
@@ -119,6 +133,8 @@ namespace DevExpress.XtraRichEdit.Model {
 		public int TopFromText { get; set; }
 		public int RightFromText { get; set; }
 		public int BottomFromText { get; set; }
+		public WidthUnit PreferredWidth { get; } = new WidthUnit();
+		public TableStyle Style { get; set; }
 	}
 }
 namespace DevExpress.XtraRichEdit.Internal {

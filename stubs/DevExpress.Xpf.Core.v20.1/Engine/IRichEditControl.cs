@@ -19,6 +19,8 @@ namespace DevExpress.XtraRichEdit {
 		/// </summary>
 		void ShowFontForm(Model.MergedCharacterProperties characterProperties, ShowFontFormCallback callback, object callbackData);
 		object GetService(System.Type serviceType);
+		void ShowParagraphForm(Model.MergedParagraphProperties paragraphProperties, ShowParagraphFormCallback callback, object callbackData, TabsClickCallback tabsCallback);
+		void ShowTabsForm(Model.TabFormattingInfo tabInfo, int defaultTabWidth, ShowTabsFormCallback callback, bool rightToLeft, object callbackData);
 	}
 }
 namespace DevExpress.XtraRichEdit.Services {

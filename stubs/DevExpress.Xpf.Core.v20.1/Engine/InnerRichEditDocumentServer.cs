@@ -13,6 +13,19 @@ namespace DevExpress.XtraRichEdit.Internal {
 		public RichEditKeyboardHandler KeyboardHandler { get { return keyboardHandler; } }
 		public DocumentUnit UIUnit { get; set; } = DocumentUnit.Inch;
 		public DocumentViewDirection DocumentViewDirection { get; set; }
+		/// <summary>
+		/// The line that table borders are drawn with.
+		/// </summary>
+		public BorderInfoCore TableBorderPen { get; } = new BorderInfoCore() { Style = BorderLineStyle.Single, Width = 15, Color = System.Drawing.Color.Black };
+		public event System.EventHandler UpdateUI;
+		/// <summary>
+		/// Tells the control's UI to read its state again.
+		/// </summary>
+		public void RaiseUpdateUI() {
+			System.EventHandler handler = UpdateUI;
+			if (handler != null)
+				handler(this, System.EventArgs.Empty);
+		}
 		public int HorizontalScrollPosition { get; private set; }
 		public int VerticalScrollPosition { get; private set; }
 		/// <summary>

@@ -75,23 +75,24 @@ namespace DevExpress.XtraRichEdit.Forms {
 namespace DevExpress.XtraRichEdit.Model {
 	public class CharacterFormattingOptions {
 		public CharacterFormattingOptions(bool useAll) {
-			UseFontName = UseDoubleFontSize = UseFontBold = UseFontItalic = UseFontUnderlineType = useAll;
+			UseFontName = UseDoubleFontSize = UseFontBold = UseFontItalic = UseFontUnderlineType = UseForeColorIndex = useAll;
 		}
 		public bool UseFontName { get; set; }
 		public bool UseDoubleFontSize { get; set; }
 		public bool UseFontBold { get; set; }
 		public bool UseFontItalic { get; set; }
 		public bool UseFontUnderlineType { get; set; }
+		public bool UseForeColorIndex { get; set; }
 	}
 	/// <summary>
 	/// Character properties as a font form shows them: the values, and which of them are set.
 	/// </summary>
 	public class MergedCharacterProperties {
 		public MergedCharacterProperties(CharacterFormattingBase info, CharacterFormattingOptions options) {
-			Info = info;
+			Info = new CharacterFormattingInfo(info);
 			Options = options;
 		}
-		public CharacterFormattingBase Info { get; private set; }
+		public CharacterFormattingInfo Info { get; private set; }
 		public CharacterFormattingOptions Options { get; private set; }
 	}
 }

@@ -17,12 +17,28 @@ namespace DevExpress.XtraRichEdit.Model {
 		public bool FontItalic { get; set; }
 		public UnderlineType FontUnderlineType { get; set; }
 		public System.Drawing.Color ForeColor { get; set; }
+		public int ForeColorIndex { get; set; }
 		/// <summary>
 		/// The highlight behind the text; empty for none.
 		/// </summary>
 		public System.Drawing.Color BackColor { get; set; }
 		public CharacterFormattingBase Clone() {
 			return (CharacterFormattingBase)MemberwiseClone();
+		}
+	}
+	/// <summary>
+	/// Character formatting values as a form edits them.
+	/// </summary>
+	public class CharacterFormattingInfo : CharacterFormattingBase {
+		public CharacterFormattingInfo(CharacterFormattingBase source) {
+			FontName = source.FontName;
+			DoubleFontSize = source.DoubleFontSize;
+			FontBold = source.FontBold;
+			FontItalic = source.FontItalic;
+			FontUnderlineType = source.FontUnderlineType;
+			ForeColor = source.ForeColor;
+			ForeColorIndex = source.ForeColorIndex;
+			BackColor = source.BackColor;
 		}
 	}
 	public abstract class UndoableIndexBasedObject<TInfo, TActions> {

@@ -1,4 +1,5 @@
-// Stand-in for the engine's localizer and its string ids, with plain English texts.
+// Stand-in for the engine's localizer and its string ids, with plain English texts. The table
+// style regions are named as the table style dialog maps each id to a region.
 using System.Collections.Generic;
 using DevExpress.Utils.Localization;
 
@@ -40,18 +41,18 @@ namespace DevExpress.XtraRichEdit.Localization {
 			{ XtraRichEditStringId.FormTableStyle_AlignBottomCenter, "Align Bottom Center" },
 			{ XtraRichEditStringId.FormTableStyle_AlignBottomRight, "Align Bottom Right" },
 			{ XtraRichEditStringId.FormTableStyle_ComboBoxItem_WholeTable, "Whole table" },
-			{ XtraRichEditStringId.FormTableStyle_ComboBoxItem_FirstRow, "Header row" },
-			{ XtraRichEditStringId.FormTableStyle_ComboBoxItem_LastRow, "Total row" },
-			{ XtraRichEditStringId.FormTableStyle_ComboBoxItem_FirstColumn, "First column" },
-			{ XtraRichEditStringId.FormTableStyle_ComboBoxItem_LastColumn, "Last column" },
-			{ XtraRichEditStringId.FormTableStyle_ComboBoxItem_OddRowBanding, "Odd banded rows" },
-			{ XtraRichEditStringId.FormTableStyle_ComboBoxItem_EvenRowBanding, "Even banded rows" },
+			{ XtraRichEditStringId.FormTableStyle_ComboBoxItem_FirstRow, "Total row" },
+			{ XtraRichEditStringId.FormTableStyle_ComboBoxItem_LastRow, "Last column" },
+			{ XtraRichEditStringId.FormTableStyle_ComboBoxItem_FirstColumn, "Header row" },
+			{ XtraRichEditStringId.FormTableStyle_ComboBoxItem_LastColumn, "First column" },
+			{ XtraRichEditStringId.FormTableStyle_ComboBoxItem_OddRowBanding, "Top left cell" },
+			{ XtraRichEditStringId.FormTableStyle_ComboBoxItem_EvenRowBanding, "Top right cell" },
 			{ XtraRichEditStringId.FormTableStyle_ComboBoxItem_OddColumnBanding, "Odd banded columns" },
 			{ XtraRichEditStringId.FormTableStyle_ComboBoxItem_EvenColumnBanding, "Even banded columns" },
-			{ XtraRichEditStringId.FormTableStyle_ComboBoxItem_NWCell, "Top left cell" },
-			{ XtraRichEditStringId.FormTableStyle_ComboBoxItem_NECell, "Top right cell" },
-			{ XtraRichEditStringId.FormTableStyle_ComboBoxItem_SWCell, "Bottom left cell" },
-			{ XtraRichEditStringId.FormTableStyle_ComboBoxItem_SECell, "Bottom right cell" }
+			{ XtraRichEditStringId.FormTableStyle_ComboBoxItem_NWCell, "Even banded rows" },
+			{ XtraRichEditStringId.FormTableStyle_ComboBoxItem_NECell, "Odd banded rows" },
+			{ XtraRichEditStringId.FormTableStyle_ComboBoxItem_SWCell, "Bottom right cell" },
+			{ XtraRichEditStringId.FormTableStyle_ComboBoxItem_SECell, "Bottom left cell" }
 		};
 		static XtraRichEditLocalizer() {
 			if (Active == null)
