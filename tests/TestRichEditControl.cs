@@ -18,5 +18,9 @@ namespace RichEditWpf.Tests {
 		public object GetService(System.Type serviceType) {
 			return null;
 		}
+		public void ShowParagraphForm(DevExpress.XtraRichEdit.Model.MergedParagraphProperties paragraphProperties, ShowParagraphFormCallback callback, object callbackData, TabsClickCallback tabsCallback) {
+		}
+		public void ShowTabsForm(DevExpress.XtraRichEdit.Model.TabFormattingInfo tabInfo, int defaultTabWidth, ShowTabsFormCallback callback, bool rightToLeft, object callbackData) {
+		}
 	}
 }
