@@ -58,12 +58,10 @@ namespace DevExpress.Xpf.RichEdit {
 			this.transform2D = transform2D;
 			Bounds = new Rect(bounds.Size);
 			ParentOffset = bounds.TopLeft;
-			ContainerRotationAngle = containerRotationAngle;
 			TransformedBounds = Rect.Empty;
 		}
 		public Rect Bounds { get; private set; }
 		public Point ParentOffset { get; private set; }
-		public float ContainerRotationAngle { get; private set; }
 		public float RotationAngle { get { return transform2D.GetRotationAngleInDegrees(); } }
 		public Matrix Matrix { get { return DrawingTransformHelper.GetTransformMatrix(Bounds, transform2D); } }
 		public List<ShapeInfo> ShapeInfos { get { return shapeInfos; } }

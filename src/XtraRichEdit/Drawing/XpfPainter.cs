@@ -27,18 +27,15 @@ namespace DevExpress.XtraRichEdit.Drawing {
 		static readonly System.Drawing.RectangleF InfinityClipBounds = new System.Drawing.RectangleF(-1e7f, -1e7f, 2e7f, 2e7f);
 		static readonly ImageSourceCache imageSourceCache = new ImageSourceCache();
 		readonly DocumentLayoutUnitConverter unitConverter;
-		readonly BoxMeasurer measurer;
 		readonly Stack<Matrix> transformStack = new Stack<Matrix>();
 		System.Drawing.RectangleF clipBounds = InfinityClipBounds;
 
 		protected XpfPainter(DocumentLayoutUnitConverter unitConverter, BoxMeasurer measurer) {
 			this.unitConverter = unitConverter;
-			this.measurer = measurer;
 			ZoomFactor = 1.0f;
 			UseClipBounds = true;
 		}
 		public DocumentLayoutUnitConverter UnitConverter { get { return unitConverter; } }
-		public BoxMeasurer Measurer { get { return measurer; } }
 		public float ZoomFactor { get; set; }
 		public virtual int DpiX { get { return 96; } }
 		public virtual int DpiY { get { return 96; } }

@@ -10,7 +10,6 @@ namespace DevExpress.Xpf.RichEdit.ViewModel {
 		public RichEditInsertSymbolViewModel(IRichEditControl control) {
 			this.control = control;
 		}
-		public IRichEditControl Control { get { return control; } }
 		public string FontName { get; set; }
 		public char UnicodeChar { get; set; }
 		public virtual void ApplyChanges() {
