@@ -66,9 +66,12 @@ namespace DevExpress.XtraRichEdit.Ruler {
 				AddArea(x, right - x);
 				return;
 			}
+			bool leftToRight = Direction == LTRDirection.Instance;
+			if (!leftToRight)
+				x = right;
 			foreach (SectionColumn column in section.Columns) {
-				AddArea(x, column.Width);
-				x += column.Width + column.Space;
+				AddArea(leftToRight ? x : x - column.Width, column.Width);
+				x = Direction.Offset(x, column.Width + column.Space);
 			}
 		}
 		void AddArea(int modelLeft, int modelWidth) {
@@ -82,18 +85,17 @@ namespace DevExpress.XtraRichEdit.Ruler {
 			Paragraph paragraph = CurrentParagraph;
 			int leftBorder = (int)CurrentArea.Left, rightBorder = (int)CurrentArea.Right;
 			if (paragraph != null) {
-				int cellOffset = GetAdditionalCellIndent(false);
-				int leftIndent = Direction.Offset(GetRulerLayoutPosition(paragraph.LeftIndent), cellOffset);
-				int firstLine = Direction.Offset(GetRulerLayoutPosition(paragraph.LeftIndent + paragraph.FirstLineIndent), cellOffset);
+				int leftIndent = GetRulerLayoutPositionRelativeToTableCellViewInfo(paragraph.LeftIndent);
 				int rightIndent = GetRightIndentLayoutPosition(paragraph.RightIndent, leftIndent);
-				FirstLineIndentHotZone firstLineHotZone = CreateFirstLineIndentHotZone(GetHotZoneBounds(firstLine), paragraph.LeftIndent + paragraph.FirstLineIndent, paragraph.LeftIndent, leftBorder, rightBorder);
-				HotZones.Add(firstLineHotZone);
-				LeftBottomHotZone leftBottomHotZone = CreateLeftBottomHotZone(GetHotZoneBounds(leftIndent), paragraph.LeftIndent, firstLineHotZone, leftBorder, rightBorder);
-				HotZones.Add(leftBottomHotZone);
-				leftBottomHotZone.AddLeftHotZone(GetHotZoneBounds(leftIndent));
+				FirstLineIndentHotZone firstLineHotZone = CreateFirstLineIndentHotZone(Rectangle.Empty, paragraph.LeftIndent + paragraph.FirstLineIndent, paragraph.LeftIndent, leftBorder, rightBorder);
+				AddHotZone(firstLineHotZone, paragraph.LeftIndent + paragraph.FirstLineIndent);
+				LeftBottomHotZone leftBottomHotZone = CreateLeftBottomHotZone(Rectangle.Empty, paragraph.LeftIndent, firstLineHotZone, leftBorder, rightBorder);
+				AddHotZone(leftBottomHotZone, paragraph.LeftIndent);
+				leftBottomHotZone.AddLeftHotZone(Rectangle.Empty);
+				leftBottomHotZone.LeftIndentHotZone.SetNewValue(paragraph.LeftIndent);
 				HotZones.Add(CreateRightIndentHotZone(GetHotZoneBounds(rightIndent), paragraph.RightIndent, leftBorder, rightBorder));
 				foreach (TabInfo tab in paragraph.Tabs)
-					HotZones.Add(CreateTabHotZone(tab, GetHotZoneBounds(Direction.Offset(GetRulerLayoutPosition(tab.Position), cellOffset))));
+					AddHotZone(CreateTabHotZone(tab, Rectangle.Empty), tab.Position);
 			}
 			if (TableCellViewInfo != null) {
 				TableViewInfo table = TableCellViewInfo.TableViewInfo;
@@ -111,6 +113,13 @@ namespace DevExpress.XtraRichEdit.Ruler {
 					HotZones.Add(CreateRightColumnResizerHotZone(GetHotZoneBounds((int)(Direction == LTRDirection.Instance ? area.Right : area.Left)), i));
 				}
 			}
+		}
+		/// <summary>
+		/// Adds the hot zone and places it at its value through its own SetNewValue.
+		/// </summary>
+		void AddHotZone(RulerHotZone hotZone, int value) {
+			HotZones.Add(hotZone);
+			hotZone.SetNewValue(value);
 		}
 		/// <summary>
 		/// The offset of the current cell's text from the area's left edge, unzoomed; zoomed for the
@@ -135,6 +144,13 @@ namespace DevExpress.XtraRichEdit.Ruler {
 		}
 		protected internal virtual int GetRulerModelPositionRelativeToTableCellViewInfo(int layoutPosition) {
 			return ToDocumentLayoutUnitConverter.ToModelUnits((int)((layoutPosition - CurrentArea.Left) / Control.ZoomFactor) - GetAdditionalCellIndent(false));
+		}
+		/// <summary>
+		/// The ruler position of a model position measured from the start of the current cell's text
+		/// (its left end, or right to left its right end); outside a cell, from the area's start.
+		/// </summary>
+		protected internal int GetRulerLayoutPositionRelativeToTableCellViewInfo(int modelPosition) {
+			return Direction.Offset(GetRulerLayoutPosition(modelPosition), Direction == LTRDirection.Instance ? GetAdditionalCellIndent(true) : this.GetAdditionalCellRightIndent());
 		}
 		protected internal virtual int GetRightIndentLayoutPosition(int modelPosition, int? leftIndentPosition = null) {
 			int result = (int)(GetRightIndentBasePosition() - ToDocumentLayoutUnitConverter.ToLayoutUnits(modelPosition) * Control.ZoomFactor);
@@ -241,9 +257,12 @@ namespace DevExpress.XtraRichEdit.Ruler {
 		}
 		public int Indent { get; private set; }
 		public int NewIndent { get; protected set; }
+		protected override int CalculateNewValue(RulerPosition rulerPosition) {
+			return RulerViewInfo.GetRulerModelPositionRelativeToTableCellViewInfo(rulerPosition.MousePosition.X);
+		}
 		protected internal override void SetNewValue(int newIndent) {
 			NewIndent = newIndent;
-			base.SetNewValue(newIndent);
+			Bounds = CalculateBounds(new Rectangle(RulerViewInfo.GetRulerLayoutPositionRelativeToTableCellViewInfo(newIndent), Bounds.Y, 0, 0));
 		}
 		protected Paragraph Paragraph { get { return RulerViewInfo.CurrentParagraph; } }
 	}
@@ -338,7 +357,7 @@ namespace DevExpress.XtraRichEdit.Ruler {
 		}
 		protected internal override void SetNewValue(int newValue) {
 			NewPosition = newValue;
-			base.SetNewValue(newValue);
+			Bounds = CalculateBounds(new Rectangle(RulerViewInfo.GetRulerLayoutPositionRelativeToTableCellViewInfo(newValue), Bounds.Y, 0, 0));
 		}
 		public override void Commit() {
 			TabInfo.Position = NewPosition;

@@ -119,9 +119,9 @@ namespace DevExpress.Xpf.RichEdit.Ruler {
 				TabTypeIndex = (TabTypeIndex + 1) % Enum.GetValues(typeof(TabAlignmentType)).Length;
 				return;
 			}
+			Point position = e.GetPosition(Canvas);
 			foreach (RulerHotZone hotZone in viewInfo.HotZones) {
-				Rectangle bounds = hotZone.Bounds;
-				if (point.X >= bounds.Left && point.X <= bounds.Right) {
+				if (painter.GetHotZonePixelBounds(hotZone).Contains(position)) {
 					draggedHotZone = hotZone;
 					CaptureMouse();
 					e.Handled = true;
@@ -219,10 +219,24 @@ namespace DevExpress.Xpf.RichEdit.Ruler {
 			Add(new TabTypeToggleBackgroundControl(), 0, 0, ToPixels(toggle.Width), ToPixels(toggle.Height));
 			Add(new TabTypeToggleHotZoneControl() { Tag = (TabAlignmentType)((HorizontalRulerControl)control).TabTypeIndex }, 0, 0, ToPixels(toggle.Width), ToPixels(toggle.Height));
 			foreach (RulerHotZone hotZone in horizontal.HotZones) {
-				Rectangle bounds = hotZone.Bounds;
-				bool bottom = hotZone is LeftBottomHotZone || hotZone is LeftIndentHotZone || hotZone is RightIndentHotZone || hotZone is TabHotZone;
-				Add(CreateHotZonePart(hotZone), ToPixels(bounds.X), bottom ? size - ToPixels(bounds.Height) : 0, ToPixels(bounds.Width), ToPixels(bounds.Height));
+				Rect bounds = GetHotZonePixelBounds(hotZone);
+				Add(CreateHotZonePart(hotZone), bounds.X, bounds.Y, bounds.Width, bounds.Height);
 			}
+		}
+		/// <summary>
+		/// Where a marker of the horizontal ruler stands, in pixels: the first line's, the tables'
+		/// and the columns' at the top, the left indent's just above its square at the bottom, the
+		/// others at the bottom.
+		/// </summary>
+		internal Rect GetHotZonePixelBounds(RulerHotZone hotZone) {
+			Rectangle bounds = hotZone.Bounds;
+			double height = ToPixels(bounds.Height);
+			double top = 0;
+			if (hotZone is LeftIndentHotZone)
+				top = control.Height - 2 * height;
+			else if (hotZone is LeftBottomHotZone || hotZone is RightIndentHotZone || hotZone is TabHotZone)
+				top = control.Height - height;
+			return new Rect(ToPixels(bounds.X), Math.Max(0, top), Math.Max(0, ToPixels(bounds.Width)), Math.Max(0, height));
 		}
 		static Control CreateHotZonePart(RulerHotZone hotZone) {
 			if (hotZone is FirstLineIndentHotZone)
