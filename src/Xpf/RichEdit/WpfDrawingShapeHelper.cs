@@ -51,20 +51,30 @@ namespace DevExpress.Xpf.RichEdit {
 			}
 		}
 		/// <summary>
-		/// The shape's fill, or its style's fill colour; a line has no fill.
+		/// The shape's fill, or its style's fill colour; a line, or a shape whose style has no fill
+		/// colour either, has no fill.
 		/// </summary>
 		public static Brush CalculateFillBrush(ShapeProperties properties, ShapePreset shapeType, ShapeStyle style, Rect bounds, float rotationAngle, PathGeometry geometry) {
 			if (shapeType == ShapePreset.Line || shapeType == ShapePreset.StraightConnector1)
+				return null;
+			if (properties.Fill == null && style.FillColor.IsEmpty)
 				return null;
 			IDrawingFill fill = properties.Fill ?? new DrawingSolidFill(style.FillColor);
 			WPFShapeFillRenderVisitor visitor = new WPFShapeFillRenderVisitor(Colors.Transparent, Colors.Transparent, bounds, shapeType, rotationAngle, geometry);
 			fill.Visit(visitor);
 			return visitor.Result;
 		}
+		/// <summary>
+		/// The outline's colour, or its style's line colour; none where neither gives one.
+		/// </summary>
 		public static Brush CalculateLineBrush(Outline outline, ShapeStyle style, Rect bounds, ShapePreset shapeType) {
+			if (outline == null && style.LineColor.IsEmpty)
+				return null;
 			return new SolidColorBrush(XpfTypeConverter.ToPlatformColor(outline != null ? outline.Color : style.LineColor));
 		}
 		public static Pen CalculateLinePen(Outline outline, ShapeStyle style, Rect bounds, ShapePreset shapeType) {
+			if (outline == null && style.LineColor.IsEmpty)
+				return null;
 			double width = outline != null ? outline.Width / TwipsPerPixel : 1;
 			return new Pen(CalculateLineBrush(outline, style, bounds, shapeType), Math.Max(1, width));
 		}
@@ -139,7 +149,7 @@ namespace DevExpress.Xpf.RichEdit {
 		}
 		public Geometry Geometry { get { return Geometry.Combine(geometry, boundingGeometry, GeometryCombineMode.Union, null); } }
 		public void Draw(DrawingContext dc, Pen pen, Brush brush) {
-			dc.DrawGeometry(brush, null, geometry);
+			dc.DrawGeometry(brush, pen, geometry);
 			dc.DrawGeometry(pen != null ? pen.Brush : brush, null, arrowsGeometry);
 		}
 	}

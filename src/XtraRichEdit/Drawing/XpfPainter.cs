@@ -60,6 +60,12 @@ namespace DevExpress.XtraRichEdit.Drawing {
 		protected virtual TextBlock CreateTextBlock(FontInfo fontInfo) {
 			return CreateObject<TextBlock>();
 		}
+		protected virtual Image CreateImage() {
+			return CreateObject<Image>();
+		}
+		protected virtual Canvas CreateCanvas() {
+			return CreateObject<Canvas>();
+		}
 
 		#region Clip
 		/// <summary>
@@ -109,7 +115,7 @@ namespace DevExpress.XtraRichEdit.Drawing {
 			ImageSourceInfo imageSourceInfo = CreatePlatformImageSource(img, bounds.Size);
 			if (imageSourceInfo == null)
 				return;
-			Image image = CreateObject<Image>();
+			Image image = CreateImage();
 			image.Source = imageSourceInfo.Source;
 			SetPosition(image, bounds);
 			SetWidthHeight(image, bounds.Width, bounds.Height);
@@ -226,7 +232,7 @@ namespace DevExpress.XtraRichEdit.Drawing {
 		/// </summary>
 		void DrawContainer(GroupShapeInfoProvider provider, System.Drawing.Rectangle bounds, bool renderEffects) {
 			ContainerDrawingObjectViewInfo info = provider.GetNextGroupInfo();
-			Canvas host = CreateObject<Canvas>();
+			Canvas host = CreateCanvas();
 			host.Children.Clear();
 			SetPosition(host, bounds);
 			SetWidthHeightInPixels(host, (float)info.Bounds.Width, (float)info.Bounds.Height);

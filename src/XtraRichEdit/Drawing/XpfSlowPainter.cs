@@ -45,6 +45,16 @@ namespace DevExpress.XtraRichEdit.Drawing {
 			this.SurfaceChildren.Add(result);
 			return result;
 		}
+		protected override Image CreateImage() {
+			Image result = new Image();
+			this.SurfaceChildren.Add(result);
+			return result;
+		}
+		protected override Canvas CreateCanvas() {
+			Canvas result = new Canvas();
+			this.SurfaceChildren.Add(result);
+			return result;
+		}
 		public override void DrawBrick(PrintingSystemBase ps, VisualBrick brick, System.Drawing.Rectangle bounds) {
 		}
 		/// <summary>

@@ -137,12 +137,11 @@ namespace DevExpress.Office.Drawing {
 		public ShapePreset ShapeType { get; set; }
 	}
 	/// <summary>
-	/// The colours a shape takes where its own properties set none.
+	/// The colours a shape takes where its own properties set none; a style built for a document
+	/// carries none until they are set.
 	/// </summary>
 	public class ShapeStyle {
 		public ShapeStyle(DocumentModel documentModel) {
-			FillColor = Color.FromArgb(68, 114, 196);
-			LineColor = Color.FromArgb(47, 82, 143);
 		}
 		public Color FillColor { get; set; }
 		public Color LineColor { get; set; }
