@@ -43,6 +43,17 @@ namespace RichEditWpf.Tests.Lists {
 			Assert.Equal(360, levels[0].LeftIndent + levels[0].FirstLineIndent);
 		}
 		[Fact]
+		public void SymbolChosenInTheSymbolFormReachesTheLevel() {
+			ListLevelCollection<ListLevel> levels = CreateLevels("·", "Symbol");
+			CustomizeBulletedListViewModel viewModel = CustomizeBulletedListViewModel.Create(levels, 0, new TestRichEditControl());
+			ChangeSymbolViewModel symbolViewModel = new ChangeSymbolViewModel(viewModel.Control, viewModel, viewModel.SymbolProperties[viewModel.SelectIndex]) { FontName = "Webdings", UnicodeChar = '=' };
+			symbolViewModel.ApplyChanges();
+			viewModel.ApplyChanges();
+			Assert.Equal("=", levels[0].DisplayFormatString);
+			Assert.Equal("Webdings", levels[0].CharacterProperties.FontName);
+			Assert.Equal('=', viewModel.SymbolProperties[0].UnicodeChar);
+		}
+		[Fact]
 		public void NumberingStartStyleAndAlignmentReachTheLevel() {
 			ListLevelCollection<ListLevel> levels = CreateLevels("{0}.", null);
 			CustomizeNumberingListModel viewModel = CustomizeNumberingListModel.Create(levels, 0, new TestRichEditControl(), 1);

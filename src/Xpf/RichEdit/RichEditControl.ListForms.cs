@@ -47,13 +47,22 @@ namespace DevExpress.Xpf.RichEdit {
 			if (ShowDialog(new NumberingListView() { DataContext = viewModel }))
 				viewModel.ApplyChanges();
 		}
+		/// <summary>
+		/// Switching the edited level applies the view model's changes to the levels it was given,
+		/// so it edits a copy of the list, which reaches the document on OK.
+		/// </summary>
 		public void ShowOutlineNumberingListForm() {
 			Selection selection = InnerControl.DocumentModel.Selection;
 			if (selection.ListLevels == null)
 				return;
-			CustomizeOutlineNumberingListModel viewModel = CustomizeOutlineNumberingListModel.Create(selection.ListLevels, selection.ListLevelIndex, this, selection.ListLevels[selection.ListLevelIndex].Start);
-			if (ShowDialog(new OutlineNumberingListView() { DataContext = viewModel }))
-				viewModel.ApplyChanges();
+			ListLevelCollection<ListLevel> levels = new ListLevelCollection<ListLevel>();
+			levels.AddRange(selection.ListLevels.Select(level => level.Clone()));
+			CustomizeOutlineNumberingListModel viewModel = CustomizeOutlineNumberingListModel.Create(levels, selection.ListLevelIndex, this, levels[selection.ListLevelIndex].Start);
+			if (!ShowDialog(new OutlineNumberingListView() { DataContext = viewModel }))
+				return;
+			viewModel.ApplyChanges();
+			for (int i = 0; i < levels.Count; i++)
+				selection.ListLevels[i].CopyFrom(levels[i]);
 		}
 		/// <summary>
 		/// With keepOpenAfterApply, OK inserts the symbol and the form stays open until it is

@@ -56,10 +56,21 @@ namespace DevExpress.Xpf.Editors {
 		}
 	}
 	/// <summary>
-	/// A number box: the typed text becomes a decimal edit value.
+	/// A number box: the typed text, kept within MinValue and MaxValue where they are set, becomes
+	/// the edit value, in the type of the value that the box holds (a decimal while it holds none).
 	/// </summary>
 	public class SpinEdit : TextBox, IEditValueOwner {
 		public static readonly DependencyProperty EditValueProperty = EditValuePropertyFactory.Register(typeof(SpinEdit));
+		public static readonly DependencyProperty MinValueProperty = DependencyProperty.Register("MinValue", typeof(decimal?), typeof(SpinEdit));
+		public static readonly DependencyProperty MaxValueProperty = DependencyProperty.Register("MaxValue", typeof(decimal?), typeof(SpinEdit));
+		public decimal? MinValue {
+			get { return (decimal?)GetValue(MinValueProperty); }
+			set { SetValue(MinValueProperty, value); }
+		}
+		public decimal? MaxValue {
+			get { return (decimal?)GetValue(MaxValueProperty); }
+			set { SetValue(MaxValueProperty, value); }
+		}
 		public object EditValue {
 			get { return GetValue(EditValueProperty); }
 			set { SetValue(EditValueProperty, value); }
@@ -76,8 +87,17 @@ namespace DevExpress.Xpf.Editors {
 		protected override void OnTextChanged(TextChangedEventArgs e) {
 			base.OnTextChanged(e);
 			decimal value;
-			if (decimal.TryParse(Text, NumberStyles.Number, CultureInfo.CurrentCulture, out value) && !Equals(Convert.ToString(EditValue, CultureInfo.CurrentCulture), Text))
-				EditValue = value;
+			if (!decimal.TryParse(Text, NumberStyles.Number, CultureInfo.CurrentCulture, out value) || Equals(Convert.ToString(EditValue, CultureInfo.CurrentCulture), Text))
+				return;
+			if (MinValue.HasValue)
+				value = Math.Max(MinValue.Value, value);
+			if (MaxValue.HasValue)
+				value = Math.Min(MaxValue.Value, value);
+			try {
+				EditValue = EditValue == null ? value : Convert.ChangeType(value, EditValue.GetType(), CultureInfo.CurrentCulture);
+			}
+			catch (OverflowException) {
+			}
 		}
 	}
 	/// <summary>

@@ -296,10 +296,14 @@ namespace DevExpress.XtraRichEdit.Forms {
 		public CharacterProperties CharacterProperties { get { return new CharacterProperties(CurrentConditionalStyle.Character); } }
 		public ParagraphProperties ParagraphProperties { get { return CurrentConditionalStyle.Paragraph; } }
 		/// <summary>
-		/// A new name must be neither empty nor the name of another style of the document.
+		/// A new name must be neither empty nor the name of another style of the document; the
+		/// edited style's own name may be given back.
 		/// </summary>
 		public bool IsValidName(string name) {
-			return !string.IsNullOrEmpty(name) && parameters.SourceStyle.DocumentModel.TableStyles.GetStyleByName(name) == null;
+			if (string.IsNullOrEmpty(name))
+				return false;
+			TableStyle style = parameters.SourceStyle.DocumentModel.TableStyles.GetStyleByName(name);
+			return style == null || ReferenceEquals(style, parameters.SourceStyle);
 		}
 		public abstract void FillTempRichEdit(IRichEditControl control);
 		public MergedCharacterProperties GetMergedCharacterProperties() {
@@ -385,12 +389,17 @@ namespace DevExpress.XtraRichEdit.Forms {
 		}
 		/// <summary>
 		/// Puts the document's styles, a copy of the source style and a sample table into the
-		/// preview document.
+		/// preview document; the document's default style goes into the preview's default.
 		/// </summary>
 		public override void FillTempRichEdit(IRichEditControl control) {
 			DocumentModel preview = control.InnerControl.DocumentModel;
 			foreach (TableStyle style in TableSourceStyle.DocumentModel.TableStyles) {
-				if (ReferenceEquals(style, TableSourceStyle.DocumentModel.TableStyles.DefaultItem) || preview.TableStyles.GetStyleByName(style.StyleName) != null)
+				if (ReferenceEquals(style, TableSourceStyle.DocumentModel.TableStyles.DefaultItem)) {
+					preview.TableStyles.DefaultItem.StyleName = style.StyleName;
+					preview.TableStyles.DefaultItem.CopyFrom(style);
+					continue;
+				}
+				if (preview.TableStyles.GetStyleByName(style.StyleName) != null)
 					continue;
 				TableStyle copy = new TableStyle(preview, style.StyleName) { Deleted = style.Deleted };
 				copy.CopyFrom(style);
