@@ -32,9 +32,20 @@ namespace DevExpress.Xpf.RichEdit {
 			element.SetValue(RichEditProperty, value);
 		}
 
+		/// <summary>
+		/// Like the containers' child properties: a replaced container is invalidated, and the new
+		/// one gets the engine's options.
+		/// </summary>
+		public static readonly DependencyProperty OptionsProperty = DependencyProperty.Register("Options", typeof(DXRichEditControlOptions), typeof(RichEditControl),
+			new FrameworkPropertyMetadata(null, (d, e) => {
+				if (e.OldValue != null)
+					((DXRichEditControlOptions)e.OldValue).Invalidate();
+				if (e.NewValue != null)
+					((DXRichEditControlOptions)e.NewValue).SetSource(((RichEditControl)d).innerControl.Options);
+			}));
+
 		readonly InnerRichEditDocumentServer innerControl;
 		readonly RichEditCommandProvider commandProvider;
-		readonly DXRichEditControlOptions options = new DXRichEditControlOptions();
 		readonly HorizontalScrollingBehavior horizontalScrollingBehavior = new HorizontalScrollingBehavior();
 		readonly HorizontalRulerControl horizontalRuler;
 		readonly VerticalRulerControl verticalRuler;
@@ -43,7 +54,9 @@ namespace DevExpress.Xpf.RichEdit {
 			DefaultStyleKey = typeof(RichEditControl);
 			innerControl = new InnerRichEditDocumentServer();
 			commandProvider = new RichEditCommandProvider(this);
-			options.SetSource(innerControl.Options);
+			SetCurrentValue(OptionsProperty, new DXRichEditControlOptions());
+			// The UI reads its state again when the engine asks it to.
+			innerControl.UpdateUI += (s, e) => CommandManager.InvalidateRequerySuggested();
 			// The rulers are shown or hidden as the ruler options say.
 			horizontalRuler = new HorizontalRulerControl(this);
 			horizontalRuler.SetBinding(VisibilityProperty, new Binding("Options.HorizontalRuler.Visibility") { Source = this, Converter = new RulerVisibilityConverter() });
@@ -61,7 +74,10 @@ namespace DevExpress.Xpf.RichEdit {
 		public InnerRichEditDocumentServer InnerControl { get { return innerControl; } }
 		public InnerRichEditDocumentServer InnerDocumentServer { get { return innerControl; } }
 		public ICommandKeyboardHandler<RichEditCommandId> KeyboardHandler { get { return innerControl.KeyboardHandler; } }
-		public DXRichEditControlOptions Options { get { return options; } }
+		public DXRichEditControlOptions Options {
+			get { return (DXRichEditControlOptions)GetValue(OptionsProperty); }
+			set { SetValue(OptionsProperty, value); }
+		}
 		public HorizontalRulerControl HorizontalRuler { get { return horizontalRuler; } }
 		public VerticalRulerControl VerticalRuler { get { return verticalRuler; } }
 		public RichEditCommandProvider CommandProvider { get { return commandProvider; } }

@@ -132,15 +132,38 @@ namespace DevExpress.Xpf.Bars {
 		public bool ActAsDropDown { get; set; }
 		public PopupControlContainer PopupControl { get; set; }
 	}
+	/// <summary>
+	/// A checked state that is coerced again when the UI is asked to read its state anew and when
+	/// an inherited property of the item changes; shown as a toggle button.
+	/// </summary>
 	public class BarSplitCheckItem : BarSplitButtonItem {
 		public static readonly DependencyProperty IsCheckedProperty = DependencyProperty.Register("IsChecked", typeof(bool?), typeof(BarSplitCheckItem),
-			new FrameworkPropertyMetadata(false, null, (d, value) => ((BarSplitCheckItem)d).OnIsCheckedCoerce((bool?)value)));
+			new FrameworkPropertyMetadata(false, FrameworkPropertyMetadataOptions.BindsTwoWayByDefault, null, (d, value) => ((BarSplitCheckItem)d).OnIsCheckedCoerce((bool?)value)));
+		// RequerySuggested holds its handlers weakly, so the item keeps its own.
+		readonly EventHandler requerySuggestedHandler;
+		public BarSplitCheckItem() {
+			requerySuggestedHandler = (s, e) => CoerceValue(IsCheckedProperty);
+			CommandManager.RequerySuggested += requerySuggestedHandler;
+		}
 		public bool? IsChecked {
 			get { return (bool?)GetValue(IsCheckedProperty); }
 			set { SetValue(IsCheckedProperty, value); }
 		}
 		protected virtual bool? OnIsCheckedCoerce(bool? value) {
 			return value;
+		}
+		protected override void OnPropertyChanged(DependencyPropertyChangedEventArgs e) {
+			base.OnPropertyChanged(e);
+			FrameworkPropertyMetadata metadata = e.Property.GetMetadata(this) as FrameworkPropertyMetadata;
+			if (metadata != null && metadata.Inherits)
+				CoerceValue(IsCheckedProperty);
+		}
+		public override FrameworkElement CreateControl() {
+			ToggleButton button = new ToggleButton() { Margin = new Thickness(1) };
+			button.SetBinding(ContentControl.ContentProperty, new Binding("Content") { Source = this });
+			button.SetBinding(ToggleButton.IsCheckedProperty, new Binding("IsChecked") { Source = this, Mode = BindingMode.TwoWay });
+			button.Click += (s, e) => PerformClick();
+			return button;
 		}
 	}
 	/// <summary>

@@ -19,7 +19,22 @@ namespace DevExpress.XtraRichEdit.Model {
 		public DocumentModelUnitToLayoutUnitConverter ToDocumentLayoutUnitConverter { get; private set; }
 		public PageSettings PageSettings { get; } = new PageSettings();
 		public SectionProperties SectionProperties { get; } = new SectionProperties();
-		public bool TrackChanges { get; set; }
+		bool trackChanges;
+		/// <summary>
+		/// Whether the document tracks changes; a change is announced to the engine.
+		/// </summary>
+		public bool TrackChanges {
+			get { return trackChanges; }
+			set {
+				if (trackChanges == value)
+					return;
+				trackChanges = value;
+				System.EventHandler handler = TrackChangesChanged;
+				if (handler != null)
+					handler(this, System.EventArgs.Empty);
+			}
+		}
+		internal event System.EventHandler TrackChangesChanged;
 		public PieceTable MainPieceTable { get { return mainPieceTable; } }
 		public PieceTable ActivePieceTable { get { return mainPieceTable; } }
 		public TableStyleCollection TableStyles { get; private set; }

@@ -8,6 +8,9 @@ namespace DevExpress.XtraRichEdit.Internal {
 		readonly DocumentModel documentModel = new DocumentModel();
 		readonly RichEditKeyboardHandler keyboardHandler = new RichEditKeyboardHandler();
 		readonly RichEditControlOptions options = new RichEditControlOptions();
+		public InnerRichEditDocumentServer() {
+			documentModel.TrackChangesChanged += (s, e) => RaiseUpdateUI();
+		}
 		public RichEditControlOptions Options { get { return options; } }
 		public DocumentModel DocumentModel { get { return documentModel; } }
 		public RichEditKeyboardHandler KeyboardHandler { get { return keyboardHandler; } }
