@@ -4,13 +4,13 @@ using Xunit;
 
 namespace RichEditWpf.Tests.Localization {
 	public class LocalizerTests {
-		[Fact]
-		public void ResourceLocalizerFallsBackToDefaultText() {
-			Assert.Equal("Paragraph", new XpfRichEditResLocalizer().GetLocalizedString(RichEditControlStringId.TablePositioningForm_VerticalPositionTypeParagraph));
-		}
+		/// <summary>
+		/// The resource-backed localizer's resources cannot be read here: the resource manager reads
+		/// the assembly's attributes, among them WPF's ThemeInfo.
+		/// </summary>
 		[Fact]
 		public void ControlLocalizerMakesResourceLocalizerActive() {
-			Assert.Equal("Add", XpfRichEditLocalizer.GetString(RichEditControlStringId.Caption_BookmarkFormAddButton));
+			Assert.Equal("Add", new XpfRichEditLocalizer().GetLocalizedString(RichEditControlStringId.Caption_BookmarkFormAddButton));
 			Assert.IsType<XpfRichEditResLocalizer>(XtraLocalizer<RichEditControlStringId>.Active);
 		}
 	}

@@ -52,11 +52,10 @@ namespace DevExpress.Xpf.RichEdit {
 
 		public RichEditControl() {
 			DefaultStyleKey = typeof(RichEditControl);
-			innerControl = new InnerRichEditDocumentServer();
+			innerControl = new InnerRichEditDocumentServer(LayoutUnitsPerInch);
 			commandProvider = new RichEditCommandProvider(this);
 			SetCurrentValue(OptionsProperty, new DXRichEditControlOptions());
-			// The UI reads its state again when the engine asks it to.
-			innerControl.UpdateUI += (s, e) => CommandManager.InvalidateRequerySuggested();
+			innerControl.UpdateUI += (s, e) => OnUpdateUI();
 			// The rulers are shown or hidden as the ruler options say.
 			horizontalRuler = new HorizontalRulerControl(this);
 			horizontalRuler.SetBinding(VisibilityProperty, new Binding("Options.HorizontalRuler.Visibility") { Source = this, Converter = new RulerVisibilityConverter() });
@@ -119,10 +118,11 @@ namespace DevExpress.Xpf.RichEdit {
 			return args.Handled;
 		}
 		/// <summary>
-		/// The engine-side wheel hook: the engine scrolls the view.
+		/// The engine-side wheel hook: the engine scrolls the view, and the pages follow.
 		/// </summary>
 		protected internal virtual void OnMouseWheel(MouseWheelEventArgsEx e) {
 			e.Handled = InnerControl.OnMouseWheel(e);
+			UpdateScrollPositions();
 		}
 		protected override void OnMouseWheel(MouseWheelEventArgs e) {
 			base.OnMouseWheel(e);

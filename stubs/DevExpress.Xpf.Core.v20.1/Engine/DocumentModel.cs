@@ -11,13 +11,23 @@ namespace DevExpress.XtraRichEdit.Model {
 		readonly DocumentModelUnitConverter unitConverter = new DocumentModelUnitConverter();
 		public DocumentModelUnitConverter UnitConverter { get { return unitConverter; } }
 		readonly PieceTable mainPieceTable;
-		public DocumentModel() {
+		public DocumentModel()
+			: this(DevExpress.Office.Layout.DocumentLayoutUnitConverter.DocumentsPerInch) {
+		}
+		/// <summary>
+		/// A document laid out in the given number of layout units per inch; both layout
+		/// converters follow it.
+		/// </summary>
+		public DocumentModel(float layoutUnitsPerInch)
+			: base(layoutUnitsPerInch) {
 			mainPieceTable = new PieceTable(this);
-			ToDocumentLayoutUnitConverter = new DocumentModelUnitToLayoutUnitConverter(300f);
+			ToDocumentLayoutUnitConverter = new DocumentModelUnitToLayoutUnitConverter(layoutUnitsPerInch);
 			TableStyles = new TableStyleCollection(this);
 		}
 		public DocumentModelUnitToLayoutUnitConverter ToDocumentLayoutUnitConverter { get; private set; }
-		public PageSettings PageSettings { get; } = new PageSettings();
+		/// <summary>
+		/// The page size and margins, which the layout's pages and the rulers share.
+		/// </summary>
 		public SectionProperties SectionProperties { get; } = new SectionProperties();
 		bool trackChanges;
 		/// <summary>
@@ -79,14 +89,6 @@ namespace DevExpress.XtraRichEdit.Model {
 		}
 		public DevExpress.Office.Utils.OfficeImage Image { get; private set; }
 		public System.Drawing.Size Size { get; private set; }
-	}
-	/// <summary>
-	/// The page size and margins, in twips.
-	/// </summary>
-	public class PageSettings {
-		public int Width { get; set; } = 12240;
-		public int Height { get; set; } = 15840;
-		public PageMargins Margins { get; set; } = PageMarginsProvider.GetNormalMarginsInTwips();
 	}
 	public class RunCollection : List<TextRun> {
 		public TextRun First { get { return Count > 0 ? this[0] : null; } }

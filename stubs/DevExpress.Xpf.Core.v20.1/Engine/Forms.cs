@@ -47,11 +47,11 @@ namespace DevExpress.XtraRichEdit.Forms {
 	public class TableOfContentsFormController {
 		readonly TOCFormControllerParameters parameters;
 		readonly TableOfContentsSettings settings;
-		readonly DocumentModel previewDocument;
+		readonly IRichEditControl previewControl;
 		public TableOfContentsFormController(IRichEditControl previewControl, TOCFormControllerParameters parameters, int width) {
 			this.parameters = parameters;
 			this.settings = parameters.Settings.Clone();
-			this.previewDocument = previewControl.InnerControl.DocumentModel;
+			this.previewControl = previewControl;
 			PreviewWidth = width;
 			UpdatePreview();
 		}
@@ -61,8 +61,22 @@ namespace DevExpress.XtraRichEdit.Forms {
 		public bool ShowPageNumbers { get { return settings.ShowPageNumbers; } set { settings.ShowPageNumbers = value; UpdatePreview(); } }
 		public bool RightAlignPageNumbers { get { return settings.RightAlignPageNumbers; } set { settings.RightAlignPageNumbers = value; UpdatePreview(); } }
 		public bool UseHyperlinks { get { return settings.UseHyperlinks; } set { settings.UseHyperlinks = value; UpdatePreview(); } }
+		/// <summary>
+		/// The preview document gets the settings and, as its text, a heading a level, indented by
+		/// level, with its page number where the settings show one.
+		/// </summary>
 		void UpdatePreview() {
+			DocumentModel previewDocument = previewControl.InnerControl.DocumentModel;
 			previewDocument.TableOfContents = settings.Clone();
+			RunCollection runs = previewDocument.MainPieceTable.Runs;
+			runs.Clear();
+			for (int level = 1; level <= settings.MaxLevels; level++) {
+				string text = new string(' ', 4 * (level - 1)) + "Heading " + level;
+				if (settings.ShowPageNumbers)
+					text += (settings.RightAlignPageNumbers ? " .......... " : " ") + level;
+				runs.Add(new TextRun(text + "\n", new CharacterProperties(new CharacterFormattingBase())));
+			}
+			previewControl.InnerControl.RaiseUpdateUI();
 		}
 		public void ApplyChanges() {
 			parameters.Apply(settings);

@@ -1,14 +1,22 @@
 // Stand-in for the rich-text engine under an editor control: its document model and view state.
 using DevExpress.Office;
+using DevExpress.Office.Layout;
 using DevExpress.XtraRichEdit.Commands;
 using DevExpress.XtraRichEdit.Model;
 
 namespace DevExpress.XtraRichEdit.Internal {
 	public class InnerRichEditDocumentServer : IRichEditDocumentServer {
-		readonly DocumentModel documentModel = new DocumentModel();
+		readonly DocumentModel documentModel;
 		readonly RichEditKeyboardHandler keyboardHandler = new RichEditKeyboardHandler();
 		readonly RichEditControlOptions options = new RichEditControlOptions();
-		public InnerRichEditDocumentServer() {
+		public InnerRichEditDocumentServer()
+			: this(DocumentLayoutUnitConverter.DocumentsPerInch) {
+		}
+		/// <summary>
+		/// An engine whose document is laid out in the given number of layout units per inch.
+		/// </summary>
+		public InnerRichEditDocumentServer(float layoutUnitsPerInch) {
+			documentModel = new DocumentModel(layoutUnitsPerInch);
 			documentModel.TrackChangesChanged += (s, e) => RaiseUpdateUI();
 		}
 		public RichEditControlOptions Options { get { return options; } }

@@ -19,7 +19,7 @@ namespace DevExpress.Office.Layout {
 		public const int DocumentsPerInch = 300;
 		readonly float LayoutUnitsPerInch;
 		public DocumentLayoutUnitConverter()
-			: this(300f) {
+			: this(DocumentsPerInch) {
 		}
 		public DocumentLayoutUnitConverter(float layoutUnitsPerInch) {
 			LayoutUnitsPerInch = layoutUnitsPerInch;
@@ -116,8 +116,14 @@ namespace DevExpress.Office.Drawing {
 	}
 }
 namespace DevExpress.Office.Model {
+	/// <summary>
+	/// A document laid out in the given number of layout units per inch.
+	/// </summary>
 	public abstract class DocumentModelBase<TFormat> {
-		readonly DocumentLayoutUnitConverter layoutUnitConverter = new DocumentLayoutUnitConverter();
+		readonly DocumentLayoutUnitConverter layoutUnitConverter;
+		protected DocumentModelBase(float layoutUnitsPerInch) {
+			layoutUnitConverter = new DocumentLayoutUnitConverter(layoutUnitsPerInch);
+		}
 		public DocumentLayoutUnitConverter LayoutUnitConverter { get { return layoutUnitConverter; } }
 	}
 }

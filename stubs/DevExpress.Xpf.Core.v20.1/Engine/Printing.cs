@@ -134,8 +134,8 @@ namespace DevExpress.XtraRichEdit.Layout.Engine {
 		FontCache FontCache { get; }
 	}
 	/// <summary>
-	/// Lays the main text out in lines, word by word, within the page's margins, all on one page as
-	/// long as the text.
+	/// Lays the main text out in lines, word by word, within the margins of the section's page, all
+	/// on one page of that size.
 	/// </summary>
 	public class DocumentFormattingController {
 		readonly IDocumentFormattingContext context;
@@ -147,10 +147,10 @@ namespace DevExpress.XtraRichEdit.Layout.Engine {
 		public DocumentLayout Format() {
 			DocumentModel model = context.DocumentModel;
 			DocumentModelUnitToLayoutUnitConverter converter = model.ToDocumentLayoutUnitConverter;
-			PageSettings settings = model.PageSettings;
-			int width = converter.ToLayoutUnits(settings.Width), height = converter.ToLayoutUnits(settings.Height);
-			int left = converter.ToLayoutUnits(settings.Margins.Left), top = converter.ToLayoutUnits(settings.Margins.Top);
-			int right = width - converter.ToLayoutUnits(settings.Margins.Right), bottom = height - converter.ToLayoutUnits(settings.Margins.Bottom);
+			SectionProperties section = model.SectionProperties;
+			int width = converter.ToLayoutUnits(section.PageWidth), height = converter.ToLayoutUnits(section.PageHeight);
+			int left = converter.ToLayoutUnits(section.LeftMargin), top = converter.ToLayoutUnits(section.TopMargin);
+			int right = width - converter.ToLayoutUnits(section.RightMargin), bottom = height - converter.ToLayoutUnits(section.BottomMargin);
 			DocumentLayout layout = new DocumentLayout();
 			List<LayoutBox> line = new List<LayoutBox>();
 			List<LayoutBox> lineHighlights = new List<LayoutBox>();

@@ -202,7 +202,7 @@ namespace DevExpress.Xpf.RichEdit.Ruler {
 				double start = ToPixels(IsHorizontal ? area.Left : area.Top);
 				double length = ToPixels(IsHorizontal ? area.Width : area.Height);
 				Add(new RulerActiveAreaControl(), start, size / 4, length, size / 2);
-				double inch = control.DocumentModel.LayoutUnitConverter.LayoutUnitsToPixelsF(DocumentLayoutUnitConverter.DocumentsPerInch, control.DpiX) * control.ZoomFactor;
+				double inch = control.DpiX * control.ZoomFactor;
 				for (int i = 1; i * inch / 8 < length; i++) {
 					if (i % 8 == 0)
 						Add(new RulerNumberTickMarkControl() { Tag = i / 8 }, start + i * inch / 8 - 4, size / 4, 8, size / 2);
