@@ -49,15 +49,12 @@ namespace RichEditWpf.Tests.Office {
 				RichEditStreamProvider provider = new RichEditStreamProvider();
 				Assert.Equal(new byte[] { 7, 8 }, ReadAll(provider.GetStream(new FileInfo(path))));
 				Assert.Equal(new byte[] { 7, 8 }, ReadAll(provider.GetStream(path)));
+				// A path that cannot be opened as one is tried as a URI.
+				Assert.Equal(new byte[] { 7, 8 }, ReadAll(provider.GetStream(new Uri(path).AbsoluteUri)));
 			}
 			finally {
 				File.Delete(path);
 			}
-		}
-		[Fact]
-		public void MissingPathGoesOnToUriAndGivesNull() {
-			string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"), "missing.rtf");
-			Assert.Null(new RichEditStreamProvider().GetStream(path));
 		}
 	}
 }

@@ -3,31 +3,18 @@ using System.Globalization;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Input;
 using System.Windows.Media;
 using DevExpress.Xpf.Core;
 using DevExpress.Xpf.RichEdit.UI;
 using DevExpress.Xpf.RichEdit.ViewModel;
 using DevExpress.XtraRichEdit;
 using DevExpress.XtraRichEdit.Model;
-using DevExpress.XtraRichEdit.Services;
-using DevExpress.XtraRichEdit.Services.Implementation;
 
 namespace DevExpress.Xpf.RichEdit {
 	/// <summary>
 	/// The list, font and symbol forms of the control.
 	/// </summary>
 	public partial class RichEditControl {
-		readonly InputLanguageService inputLanguageService = new InputLanguageService();
-		readonly IRichEditPrintingService printingService = new RichEditPrintingService();
-
-		public object GetService(Type serviceType) {
-			if (serviceType == typeof(IInputLanguageService))
-				return inputLanguageService;
-			if (serviceType == typeof(IRichEditPrintingService))
-				return printingService;
-			return null;
-		}
 		/// <summary>
 		/// Customizes the bulleted list at the selection; outside a list there is nothing to customize.
 		/// </summary>
@@ -155,13 +142,6 @@ namespace DevExpress.Xpf.RichEdit {
 			public void OnApply() {
 				Apply();
 			}
-		}
-		class InputLanguageService : IInputLanguageService {
-			static bool IsInstalled(string language) {
-				return InputLanguageManager.Current.AvailableInputLanguages.Cast<CultureInfo>().Any(c => c.TwoLetterISOLanguageName == language);
-			}
-			public bool HasHebrewLanguagesInstalled { get { return IsInstalled("he"); } }
-			public bool HasArabicLanguagesInstalled { get { return IsInstalled("ar"); } }
 		}
 	}
 }

@@ -1,3 +1,6 @@
+using System;
+using System.Globalization;
+using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Data;
@@ -44,6 +47,8 @@ namespace DevExpress.Xpf.RichEdit {
 					((DXRichEditControlOptions)e.NewValue).SetSource(((RichEditControl)d).innerControl.Options);
 			}));
 
+		readonly InputLanguageService inputLanguageService = new InputLanguageService();
+		readonly IRichEditPrintingService printingService = new RichEditPrintingService();
 		readonly InnerRichEditDocumentServer innerControl;
 		readonly RichEditCommandProvider commandProvider;
 		readonly HorizontalScrollingBehavior horizontalScrollingBehavior = new HorizontalScrollingBehavior();
@@ -98,6 +103,14 @@ namespace DevExpress.Xpf.RichEdit {
 			((IRichEditPrintingService)GetService(typeof(IRichEditPrintingService))).ShowPrintPreview(this);
 		}
 
+		public object GetService(Type serviceType) {
+			if (serviceType == typeof(IInputLanguageService))
+				return inputLanguageService;
+			if (serviceType == typeof(IRichEditPrintingService))
+				return printingService;
+			return null;
+		}
+
 		protected internal System.Windows.Forms.MouseButtons ObtainPressedMouseButtons() {
 			System.Windows.Forms.MouseButtons result = System.Windows.Forms.MouseButtons.None;
 			if (Mouse.LeftButton == MouseButtonState.Pressed)
@@ -128,6 +141,13 @@ namespace DevExpress.Xpf.RichEdit {
 			base.OnMouseWheel(e);
 			if (!e.Handled)
 				e.Handled = OnMouseWheelCore(new OfficeMouseEventArgs(ObtainPressedMouseButtons(), 0, 0, 0, e.Delta, false));
+		}
+		class InputLanguageService : IInputLanguageService {
+			static bool IsInstalled(string language) {
+				return InputLanguageManager.Current.AvailableInputLanguages.Cast<CultureInfo>().Any(c => c.TwoLetterISOLanguageName == language);
+			}
+			public bool HasHebrewLanguagesInstalled { get { return IsInstalled("he"); } }
+			public bool HasArabicLanguagesInstalled { get { return IsInstalled("ar"); } }
 		}
 	}
 	/// <summary>

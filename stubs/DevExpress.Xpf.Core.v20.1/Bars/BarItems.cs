@@ -16,10 +16,8 @@ namespace DevExpress.Xpf.Bars {
 	public enum RibbonItemStyles { Default, Large, SmallWithText, SmallWithoutText }
 	public enum BarItemDisplayMode { Default, Content, ContentAndGlyph }
 	public interface IBarItemLinkControl {
-		BarItemLink Link { get; }
 	}
 	public interface IEditValueBarItem {
-		object EditValue { get; set; }
 	}
 	public class ItemClickEventArgs : EventArgs {
 		public ItemClickEventArgs(BarItem item, BarItemLink link) {
@@ -30,7 +28,6 @@ namespace DevExpress.Xpf.Bars {
 		public BarItemLink Link { get; private set; }
 	}
 	public class BarItemLink : FrameworkContentElement {
-		public BarItem Item { get; set; }
 	}
 	public class BarListItemLink : BarItemLink {
 	}

@@ -18,9 +18,6 @@ namespace DevExpress.Office.Layout {
 	public class DocumentLayoutUnitConverter {
 		public const int DocumentsPerInch = 300;
 		readonly float LayoutUnitsPerInch;
-		public DocumentLayoutUnitConverter()
-			: this(DocumentsPerInch) {
-		}
 		public DocumentLayoutUnitConverter(float layoutUnitsPerInch) {
 			LayoutUnitsPerInch = layoutUnitsPerInch;
 		}

@@ -142,7 +142,6 @@ namespace DevExpress.XtraRichEdit.Layout.Engine {
 		public DocumentFormattingController(IDocumentFormattingContext context) {
 			this.context = context;
 		}
-		protected IDocumentFormattingContext Context { get { return context; } }
 		protected virtual bool BreaksPages { get { return false; } }
 		public DocumentLayout Format() {
 			DocumentModel model = context.DocumentModel;
@@ -267,8 +266,6 @@ namespace DevExpress.XtraRichEdit.Layout.Export {
 			this.hidePartiallyVisibleRow = hidePartiallyVisibleRow;
 			this.textColors = textColors;
 		}
-		protected Painter Painter { get { return painter; } }
-		protected LayoutPage CurrentPage { get { return currentPage; } }
 		public void ExportPage(LayoutPage page) {
 			currentPage = page;
 			RectangleF oldClip = painter.ApplyClipBounds(bounds);

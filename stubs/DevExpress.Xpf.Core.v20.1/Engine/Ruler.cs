@@ -97,17 +97,10 @@ namespace DevExpress.XtraRichEdit {
 		bool IsVisible { get; }
 	}
 	public interface IOrientation {
-		int GetPrimaryCoordinate(Point point);
 	}
 	public class HorizontalOrientation : IOrientation {
-		public int GetPrimaryCoordinate(Point point) {
-			return point.X;
-		}
 	}
 	public class VerticalOrientation : IOrientation {
-		public int GetPrimaryCoordinate(Point point) {
-			return point.Y;
-		}
 	}
 	/// <summary>
 	/// Which way positions grow along the ruler.
