@@ -64,6 +64,16 @@ namespace DevExpress.Xpf.Bars {
 			button.Click += (s, e) => PerformClick();
 			return button;
 		}
+		/// <summary>
+		/// A toggle button with the item's content, bound to its IsChecked.
+		/// </summary>
+		protected FrameworkElement CreateToggleButton() {
+			ToggleButton button = new ToggleButton() { Margin = new Thickness(1) };
+			button.SetBinding(ContentControl.ContentProperty, new Binding("Content") { Source = this });
+			button.SetBinding(ToggleButton.IsCheckedProperty, new Binding("IsChecked") { Source = this, Mode = BindingMode.TwoWay });
+			button.Click += (s, e) => PerformClick();
+			return button;
+		}
 	}
 	public class BarButtonItem : BarItem {
 	}
@@ -75,11 +85,7 @@ namespace DevExpress.Xpf.Bars {
 			set { SetValue(IsCheckedProperty, value); }
 		}
 		public override FrameworkElement CreateControl() {
-			ToggleButton button = new ToggleButton() { Margin = new Thickness(1) };
-			button.SetBinding(ContentControl.ContentProperty, new Binding("Content") { Source = this });
-			button.SetBinding(ToggleButton.IsCheckedProperty, new Binding("IsChecked") { Source = this, Mode = BindingMode.TwoWay });
-			button.Click += (s, e) => PerformClick();
-			return button;
+			return CreateToggleButton();
 		}
 	}
 	/// <summary>
@@ -156,11 +162,7 @@ namespace DevExpress.Xpf.Bars {
 				CoerceValue(IsCheckedProperty);
 		}
 		public override FrameworkElement CreateControl() {
-			ToggleButton button = new ToggleButton() { Margin = new Thickness(1) };
-			button.SetBinding(ContentControl.ContentProperty, new Binding("Content") { Source = this });
-			button.SetBinding(ToggleButton.IsCheckedProperty, new Binding("IsChecked") { Source = this, Mode = BindingMode.TwoWay });
-			button.Click += (s, e) => PerformClick();
-			return button;
+			return CreateToggleButton();
 		}
 	}
 	/// <summary>
