@@ -15,7 +15,7 @@ namespace DevExpress.Office.Internal {
 					case '&':
 						if (isPreviousAmpersandActive)
 							sb.Append(ch);
-						isPreviousAmpersandActive = true;
+						isPreviousAmpersandActive = !isPreviousAmpersandActive;
 						break;
 					default:
 						sb.Append(ch);

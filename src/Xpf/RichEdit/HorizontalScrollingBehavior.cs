@@ -30,9 +30,9 @@ namespace DevExpress.Xpf.RichEdit {
 			const int WM_MOUSEHWHEEL = 0x20E;
 			if(msg == WM_MOUSEHWHEEL) {
 				int val = (int)wParam.ToInt64();
-				// The high word of wParam holds the signed tilt delta. With 120 in the high word
-				// and a zero low word, the shift gives 120, and -120 gives -120.
-				int delta = Math.Sign(val) * (Math.Abs(val) >> 16);
+				// The high word of wParam holds the signed tilt delta, the low word the keys and
+				// buttons held. The arithmetic shift keeps the delta's sign: -120 gives -120.
+				int delta = val >> 16;
 				if(this.AssociatedObject != null) {
 					handled = AssociatedObject.OnMouseWheelCore(new DevExpress.Office.OfficeMouseEventArgs(AssociatedObject.ObtainPressedMouseButtons(), 0, 0, 0, delta, true));
 				}

@@ -122,8 +122,8 @@ namespace DevExpress.XtraRichEdit.Ruler {
 			hotZone.SetNewValue(value);
 		}
 		/// <summary>
-		/// The offset of the current cell's text from the area's left edge, unzoomed; zoomed for the
-		/// right indent's base. Outside a cell, none.
+		/// The offset of the current cell's text from the area's left edge, unzoomed; zoomed where it
+		/// offsets a ruler position. Outside a cell, none.
 		/// </summary>
 		public int GetAdditionalCellIndent(bool isRightIndent) {
 			return TableCellViewInfo == null ? 0 : GetAdditionalCellIndent(TableCellViewInfo, isRightIndent);

@@ -38,13 +38,13 @@ namespace DevExpress.Xpf.RichEdit.Ruler {
 			: base(control, sectionProperties, currentParagraph, currentActiveAreaIndex, isMainPieceTable, tableCellViewInfo, tableAlignmentedPositions) {
 		}
 		/// <summary>
-		/// The end indent is anchored at the area's left edge, moved right by the cell indent when
-		/// the paragraph is inside a table cell.
+		/// The end indent is anchored at the area's left edge, moved right by the cell's left-side
+		/// indent, scaled by zoom, when the paragraph is inside a table cell.
 		/// </summary>
 		public override float GetRightIndentBasePosition() {
 			if (TableCellViewInfo == null)
 				return ActiveAreaCollection[CurrentActiveAreaIndex].Left;
-			return ActiveAreaCollection[CurrentActiveAreaIndex].Left + GetAdditionalCellIndent(TableCellViewInfo, true);
+			return ActiveAreaCollection[CurrentActiveAreaIndex].Left + GetAdditionalCellIndent(TableCellViewInfo, false) * Control.ZoomFactor;
 		}
 		protected internal override int GetRulerLayoutPosition(int modelPosition) {
 			int layoutPosition = Control.DocumentModel.ToDocumentLayoutUnitConverter.ToLayoutUnits(modelPosition);

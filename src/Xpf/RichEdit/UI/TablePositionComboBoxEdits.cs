@@ -66,7 +66,7 @@ namespace DevExpress.Xpf.RichEdit.UI {
 		/// </summary>
 		void OnTableRelativePositionComboBoxEditEditValueChanged(object sender, EditValueChangedEventArgs e) {
 			UIUnit unit;
-			if (UIUnit.TryParse(e.NewValue.ToString(), DefaultUnitType, out unit))
+			if (UIUnit.TryParse(System.Convert.ToString(e.NewValue), DefaultUnitType, out unit))
 			{
 				// AlignValue is set to default(T) here, not to null.
 				TwipsValue = UiUnitConverter.ToTwipsUnit(unit);
@@ -76,7 +76,7 @@ namespace DevExpress.Xpf.RichEdit.UI {
 				// TwipsValue is cleared for any text that is not a distance. AlignValue is null
 				// when the text matches no alignment name either.
 				TwipsValue = null;
-				AlignValue = FindEnumValue(e.NewValue.ToString());
+				AlignValue = FindEnumValue(System.Convert.ToString(e.NewValue));
 			}
 		}
 		public int? CoreValue {
@@ -139,7 +139,7 @@ namespace DevExpress.Xpf.RichEdit.UI {
 		/// AnchorType becomes null when the text matches no anchor name.
 		/// </summary>
 		void OnTablePositionTypeComboBoxEditEditValueChanged(object sender, EditValueChangedEventArgs e) {
-			AnchorType = FindEnumValue(e.NewValue.ToString());
+			AnchorType = FindEnumValue(System.Convert.ToString(e.NewValue));
 		}
 	}
 	[DXToolboxBrowsable(false)]
