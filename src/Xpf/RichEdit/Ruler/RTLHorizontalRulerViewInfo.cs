@@ -64,8 +64,8 @@ namespace DevExpress.Xpf.RichEdit.Ruler {
 			int borderOffset = this.GetAdditionalCellRightIndent();
 			// Subtracts the cell's right-side offset as well, so the result is measured from the
 			// cell's right edge rather than the area's right edge.
-			int leftBegin = (int)((ActiveAreaCollection[CurrentActiveAreaIndex].Right - layoutPosition - borderOffset) / Control.ZoomFactor);
-			return Control.DocumentModel.ToDocumentLayoutUnitConverter.ToModelUnits(leftBegin);
+			int rightBegin = (int)((ActiveAreaCollection[CurrentActiveAreaIndex].Right - layoutPosition - borderOffset) / Control.ZoomFactor);
+			return Control.DocumentModel.ToDocumentLayoutUnitConverter.ToModelUnits(rightBegin);
 		}
 		protected internal override int GetRightIndentLayoutPosition(int modelPosition, int? leftIndentPosition = null) {
 			float baseOffset = GetRightIndentBasePosition();
@@ -136,8 +136,8 @@ namespace DevExpress.Xpf.RichEdit.Ruler {
 			// The marker is shifted by the cell's right-side indent through the right-to-left
 			// direction, so in a cell it lines up with the cell's text and not the page area.
 			// RtlStartBottomHotZone and RtlStartIndentHotZone use the same steps.
-			int presedXpos = HorizontalRulerViewInfo.Direction.Offset(rulerLayoutPosition, offset);
-			Bounds = new Rectangle(presedXpos, Bounds.Y, Bounds.Width, Bounds.Height);
+			int markerX = HorizontalRulerViewInfo.Direction.Offset(rulerLayoutPosition, offset);
+			Bounds = new Rectangle(markerX, Bounds.Y, Bounds.Width, Bounds.Height);
 			// Bounds is first set with the new X, then passed to CalculateBounds, which derives
 			// the final rectangle from that X.
 			Bounds = CalculateBounds(Bounds);
@@ -163,8 +163,8 @@ namespace DevExpress.Xpf.RichEdit.Ruler {
 			NewIndent = newIndent;
 			int rulerLayoutPosition = RulerViewInfo.GetRulerLayoutPosition(newIndent);
 			int offset = HorizontalRulerViewInfo.GetAdditionalCellRightIndent();
-			int presedXpos = HorizontalRulerViewInfo.Direction.Offset(rulerLayoutPosition, offset);
-			Bounds = new Rectangle(presedXpos, Bounds.Y, Bounds.Width, Bounds.Height);
+			int markerX = HorizontalRulerViewInfo.Direction.Offset(rulerLayoutPosition, offset);
+			Bounds = new Rectangle(markerX, Bounds.Y, Bounds.Width, Bounds.Height);
 			Bounds = CalculateBounds(Bounds);
 		}
 	}
@@ -179,8 +179,8 @@ namespace DevExpress.Xpf.RichEdit.Ruler {
 			NewIndent = newIndent;
 			int rulerLayoutPosition = RulerViewInfo.GetRulerLayoutPosition(newIndent);
 			int offset = HorizontalRulerViewInfo.GetAdditionalCellRightIndent();
-			int presedXpos = HorizontalRulerViewInfo.Direction.Offset(rulerLayoutPosition, offset);
-			Bounds = new Rectangle(presedXpos, Bounds.Y, Bounds.Width, Bounds.Height);
+			int markerX = HorizontalRulerViewInfo.Direction.Offset(rulerLayoutPosition, offset);
+			Bounds = new Rectangle(markerX, Bounds.Y, Bounds.Width, Bounds.Height);
 			Bounds = CalculateBounds(Bounds);
 		}
 	}
