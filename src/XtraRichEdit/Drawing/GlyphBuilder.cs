@@ -27,20 +27,20 @@ namespace DevExpress.XtraRichEdit.Drawing {
 			double emSize = (float)fontInfo.SizeInPoints / 72.0d * dpi;
 			ushort[] glyphs = GetGlyphIndices(mergedGlyphRun);
 			double[] advanceWidths = new double[mergedGlyphRun.GlyphCount];
-			Point[] cluster = new Point[mergedGlyphRun.GlyphCount];
+			Point[] glyphOffsets = new Point[mergedGlyphRun.GlyphCount];
 			int index = 0;
 			double lastXTrace = mergedGlyphRun.Left;
 			foreach (MergedGlyphRun.MergedGlyphRunItem item in mergedGlyphRun.Items) {
 				GdiTextViewInfo textViewInfo = item.TextViewInfo;
-				GdiTextViewInfoDxDy twi = textViewInfo as GdiTextViewInfoDxDy;
+				GdiTextViewInfoDxDy dxDyTextViewInfo = textViewInfo as GdiTextViewInfoDxDy;
 				int count = textViewInfo.GlyphCount;
 				int widthArraySize = count;
 				int dx = 0;
 				int dy = 0;
-				if (twi != null) {
+				if (dxDyTextViewInfo != null) {
 					widthArraySize *= 2;
-					dx = twi.Dx;
-					dy = twi.Dy;
+					dx = dxDyTextViewInfo.Dx;
+					dy = dxDyTextViewInfo.Dy;
 				}
 				int[] widths = new int[widthArraySize];
 				// Starting a new piece rewrites the advance of the previous piece's last glyph as
@@ -51,11 +51,11 @@ namespace DevExpress.XtraRichEdit.Drawing {
 					double currentX = item.X - dx;
 					double delta = currentX - lastXTrace;
 					advanceWidths[index - 1] = delta;
-					cluster[index - 1] = new Point(0, -dy);
+					glyphOffsets[index - 1] = new Point(0, -dy);
 					lastXTrace = currentX;
 				}
 				System.Runtime.InteropServices.Marshal.Copy(textViewInfo.CharacterWidths, widths, 0, widthArraySize);
-				if (twi != null) {
+				if (dxDyTextViewInfo != null) {
 					double y = 0;
 					// Here the widths array holds interleaved pairs of horizontal advance and
 					// vertical offset, which is why its size was doubled above.
@@ -63,7 +63,7 @@ namespace DevExpress.XtraRichEdit.Drawing {
 						double width = unitConverter.LayoutUnitsToPixelsF(widths[i * 2], dpi);
 						y += unitConverter.LayoutUnitsToPixelsF (widths[i * 2 + 1], dpi);
 						advanceWidths[i + index] = width;
-						cluster[i + index] = new Point(0, y - dy);
+						glyphOffsets[i + index] = new Point(0, y - dy);
 						if (i < widths.Length / 2 - 1)
 							lastXTrace += width;
 					}
@@ -80,9 +80,7 @@ namespace DevExpress.XtraRichEdit.Drawing {
 			}
 			float asc = unitConverter.LayoutUnitsToPixelsF(fontInfo.AscentAndFree, dpi);
 			Point baselineOrigin = new Point(0, asc);
-			// The array named cluster is passed in the glyph offsets position.
-			GlyphRun run = new GlyphRun(fontInfo.GlyphTypeface, 0, false, emSize, glyphs, baselineOrigin, advanceWidths, cluster, null, null, null, null, null);
-			return run;
+			return new GlyphRun(fontInfo.GlyphTypeface, 0, false, emSize, glyphs, baselineOrigin, advanceWidths, glyphOffsets, null, null, null, null, null);
 		}
 		[System.Security.SecuritySafeCritical]
 		ushort[] GetGlyphIndices(MergedGlyphRun mergedGlyphRun) {
