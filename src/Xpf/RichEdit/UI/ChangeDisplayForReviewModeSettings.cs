@@ -25,9 +25,9 @@ namespace DevExpress.Xpf.RichEdit.UI {
             Populate();
         }
         protected static void OnRichEditControlChanged(DependencyObject d, DependencyPropertyChangedEventArgs e) {
-            ChangeDisplayForReviewModeSettings richEditEdit = d as ChangeDisplayForReviewModeSettings;
-            if (richEditEdit != null)
-                richEditEdit.OnRichEditControlChanged((RichEditControl)e.OldValue, (RichEditControl)e.NewValue);
+            ChangeDisplayForReviewModeSettings settings = d as ChangeDisplayForReviewModeSettings;
+            if (settings != null)
+                settings.OnRichEditControlChanged((RichEditControl)e.OldValue, (RichEditControl)e.NewValue);
         }
         public IRichEditControl RichEditControl {
             get { return (IRichEditControl)GetValue(RichEditControlProperty); }
