@@ -22,8 +22,7 @@ namespace DevExpress.Xpf.RichEdit.UI {
 		/// </summary>
 		protected T? FindEnumValue(string value) {
 			foreach (KeyValuePair<T, RichEditControlStringId> pair in Map) {
-				string tmpStr = XpfRichEditLocalizer.GetString(pair.Value);
-				if (value.ToString() == tmpStr)
+				if (value.ToString() == XpfRichEditLocalizer.GetString(pair.Value))
 					return pair.Key;
 			}
 			return null;
@@ -165,14 +164,14 @@ namespace DevExpress.Xpf.RichEdit.UI {
 		/// Only these three vertical anchors can be recognized from text. Add throws if a key is
 		/// listed twice.
 		/// </summary>
-		static Dictionary<VerticalAnchorTypes, RichEditControlStringId> CreateVerticalAnchorTypes() {
+		static Dictionary<VerticalAnchorTypes, RichEditControlStringId> CreateVerticalAnchorTypesTable() {
 			Dictionary<VerticalAnchorTypes, RichEditControlStringId> result = new Dictionary<VerticalAnchorTypes, RichEditControlStringId>();
 			result.Add(VerticalAnchorTypes.Margin, RichEditControlStringId.TablePositioningForm_VerticalPositionTypeMargin);
 			result.Add(VerticalAnchorTypes.Page, RichEditControlStringId.TablePositioningForm_VerticalPositionTypePage);
 			result.Add(VerticalAnchorTypes.Paragraph, RichEditControlStringId.TablePositioningForm_VerticalPositionTypeParagraph);
 			return result;
 		}
-		public static Dictionary<VerticalAnchorTypes, RichEditControlStringId> VerticalAnchorTypesTable = CreateVerticalAnchorTypes();
+		public static Dictionary<VerticalAnchorTypes, RichEditControlStringId> VerticalAnchorTypesTable = CreateVerticalAnchorTypesTable();
 		protected override Dictionary<VerticalAnchorTypes, RichEditControlStringId> Map {
 			get { return VerticalAnchorTypesTable; }
 		}
