@@ -19,7 +19,6 @@ using DevExpress.XtraRichEdit.Internal;
 using DevExpress.XtraRichEdit.Localization;
 using DevExpress.XtraRichEdit.Model;
 using DevExpress.XtraRichEdit.Utils.Internal;
-using DevExpress.Portable;
 using Color = System.Windows.Media.Color;
 
 namespace DevExpress.XtraRichEdit.ViewModel {
@@ -400,10 +399,10 @@ namespace DevExpress.XtraRichEdit.ViewModel {
                 Controller.ChangeConditionalCurrentValue(new FontNameAccessor(), (string)Font);
         }
         protected void OnConditionalStyleTypeChanged() {
-            ConditionalTableStyleFormattingTypes ConditionalTableStyleFormattingType;
+            ConditionalTableStyleFormattingTypes formattingType;
             // An unknown label leaves the controller's current region unchanged.
-            if (conditionalStyleType.TryGetValue(ConditionalStyleType, out ConditionalTableStyleFormattingType)) {
-                ((TableStyleFormController)Controller).ChangeConditionalStyleType(ConditionalTableStyleFormattingType);
+            if (conditionalStyleType.TryGetValue(ConditionalStyleType, out formattingType)) {
+                ((TableStyleFormController)Controller).ChangeConditionalStyleType(formattingType);
                 UpdateRichEditBars();
             }
         }
