@@ -38,7 +38,7 @@ namespace DevExpress.Xpf.RichEdit {
 			Pen pen;
 			if (RichEditShapesPainter.ShouldDrawShade(picture)) {
 				brush = new SolidColorBrush();
-				pen = new Pen(new SolidColorBrush(Color.FromRgb(0, 0, 0)), 3);
+				pen = new Pen(new SolidColorBrush(Colors.Black), 3);
 			} else {
 				brush = WpfDrawingShapeHelper.CalculateFillBrush(properties, properties.ShapeType, style, bounds, rotationAngle, geometry);
 				pen = WpfDrawingShapeHelper.CalculateLinePen(properties.Outline, style, bounds, shapeType);

@@ -73,7 +73,7 @@ namespace DevExpress.Xpf.RichEdit {
 			// of its own fill and line.
 			if (RichEditShapesPainter.ShouldDrawShade(shape)) {
 				brush = new SolidColorBrush();
-				pen = new Pen(new SolidColorBrush(Color.FromRgb(0, 0, 0)), 3);
+				pen = new Pen(new SolidColorBrush(Colors.Black), 3);
 			} else {
 				brush = WpfDrawingShapeHelper.CalculateFillBrush(properties, properties.ShapeType, style, bounds, RotationAngle, geometry);
 				pen = WpfDrawingShapeHelper.CalculateLinePen(properties.Outline, style, bounds, properties.ShapeType);
@@ -144,7 +144,6 @@ namespace DevExpress.Xpf.RichEdit {
 		/// outside that size is cut off and any uncovered area stays transparent.
 		/// </summary>
 		System.Drawing.Image GetTextContentImage(ModelShape shape, System.Drawing.Rectangle textboxBounds) {
-			System.Drawing.Rectangle viewportBounds = shape.TextBox.ViewInfo.Bounds;
 			System.Drawing.Image textImage = shape.TextBox.ViewInfo.Image;
 			DocumentModel documentModel = shape.PieceTable.DocumentModel;
 			DocumentLayoutUnitConverter layoutUnitConverter = documentModel.LayoutUnitConverter;
