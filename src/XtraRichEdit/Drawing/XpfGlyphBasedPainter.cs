@@ -107,8 +107,7 @@ namespace DevExpress.XtraRichEdit.Drawing {
 							geom.Rect = bounds;
 					}
 					else {
-						RectangleGeometry rectGeometry = new RectangleGeometry(bounds);
-						element.RenderingClip = rectGeometry;
+						element.RenderingClip = new RectangleGeometry(bounds);
 					}
 				}
 				catch {
