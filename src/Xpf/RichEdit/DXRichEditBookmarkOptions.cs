@@ -16,7 +16,7 @@ namespace DevExpress.Xpf.RichEdit {
         #region Visibility
         public static readonly DependencyProperty VisibilityProperty =
             DependencyProperty.Register("Visibility", typeof(RichEditBookmarkVisibility), typeof(DXRichEditBookmarkOptions),
-                (PropertyMetadata)new FrameworkPropertyMetadata(RichEditBookmarkVisibility.Auto,
+                new FrameworkPropertyMetadata(RichEditBookmarkVisibility.Auto,
                 new PropertyChangedCallback((d, e) => ((DXRichEditBookmarkOptions)d).OnVisibilityChanged((RichEditBookmarkVisibility)e.OldValue, (RichEditBookmarkVisibility)e.NewValue)),
                 new CoerceValueCallback((d, v) => ((DXRichEditBookmarkOptions)d).OnVisibilityCoerceValue((RichEditBookmarkVisibility)v))));
         void OnVisibilityChanged(RichEditBookmarkVisibility oldValue, RichEditBookmarkVisibility newValue) {
@@ -41,7 +41,7 @@ namespace DevExpress.Xpf.RichEdit {
         #region DisplayBookmarksInPdfNavigationPane
         public static readonly DependencyProperty DisplayBookmarksInPdfNavigationPaneProperty =
             DependencyProperty.Register("DisplayBookmarksInPdfNavigationPane", typeof(PdfBookmarkDisplayMode), typeof(DXRichEditBookmarkOptions),
-                (PropertyMetadata)new FrameworkPropertyMetadata(default(PdfBookmarkDisplayMode),
+                new FrameworkPropertyMetadata(default(PdfBookmarkDisplayMode),
                 new PropertyChangedCallback((d, e) => ((DXRichEditBookmarkOptions)d).OnDisplayBookmarksInPdfNavigationPaneChanged((PdfBookmarkDisplayMode)e.OldValue, (PdfBookmarkDisplayMode)e.NewValue)),
                 new CoerceValueCallback((d, v) => ((DXRichEditBookmarkOptions)d).OnDisplayBookmarksInPdfNavigationPaneCoerceValue((PdfBookmarkDisplayMode)v))));
         void OnDisplayBookmarksInPdfNavigationPaneChanged(PdfBookmarkDisplayMode oldValue, PdfBookmarkDisplayMode newValue) {
@@ -64,7 +64,7 @@ namespace DevExpress.Xpf.RichEdit {
         #region DisplayUnreferencedPdfBookmarks
         public static readonly DependencyProperty DisplayUnreferencedPdfBookmarksProperty =
             DependencyProperty.Register("DisplayUnreferencedPdfBookmarks", typeof(bool), typeof(DXRichEditBookmarkOptions),
-                (PropertyMetadata)new FrameworkPropertyMetadata(false,
+                new FrameworkPropertyMetadata(false,
                 new PropertyChangedCallback((d, e) => ((DXRichEditBookmarkOptions)d).OnDisplayUnreferencedPdfBookmarksChanged((bool)e.OldValue, (bool)e.NewValue)),
                 new CoerceValueCallback((d, v) => ((DXRichEditBookmarkOptions)d).OnDisplayUnreferencedPdfBookmarksCoerceValue((bool)v))));
         void OnDisplayUnreferencedPdfBookmarksChanged(bool oldValue, bool newValue) {
@@ -84,7 +84,7 @@ namespace DevExpress.Xpf.RichEdit {
         #region Color
         public static readonly DependencyProperty ColorProperty =
             DependencyProperty.Register("Color", typeof(Color), typeof(DXRichEditBookmarkOptions),
-                (PropertyMetadata)new FrameworkPropertyMetadata(System.Windows.Media.Color.FromArgb(255, 127, 127, 127),
+                new FrameworkPropertyMetadata(System.Windows.Media.Color.FromArgb(255, 127, 127, 127),
                 new PropertyChangedCallback((d, e) => ((DXRichEditBookmarkOptions)d).OnColorChanged((Color)e.OldValue, (Color)e.NewValue)),
                 new CoerceValueCallback((d, v) => ((DXRichEditBookmarkOptions)d).OnColorCoerceValue((Color)v))));
         void OnColorChanged(Color oldValue, Color newValue) {
@@ -109,7 +109,7 @@ namespace DevExpress.Xpf.RichEdit {
         #region ConflictNameResolution
         public static readonly DependencyProperty ConflictNameResolutionProperty =
             DependencyProperty.Register("ConflictNameResolution", typeof(ConflictNameAction), typeof(DXRichEditBookmarkOptions),
-                (PropertyMetadata)new FrameworkPropertyMetadata(default(ConflictNameAction),
+                new FrameworkPropertyMetadata(default(ConflictNameAction),
                 new PropertyChangedCallback((d, e) => ((DXRichEditBookmarkOptions)d).OnConflictNameResolutionChanged((ConflictNameAction)e.OldValue, (ConflictNameAction)e.NewValue)),
                 new CoerceValueCallback((d, v) => ((DXRichEditBookmarkOptions)d).OnConflictNameResolutionCoerceValue((ConflictNameAction)v))));
         void OnConflictNameResolutionChanged(ConflictNameAction oldValue, ConflictNameAction newValue) {
@@ -133,7 +133,7 @@ namespace DevExpress.Xpf.RichEdit {
         #region CaseSensitiveNames
         public static readonly DependencyProperty CaseSensitiveNamesProperty =
             DependencyProperty.Register("CaseSensitiveNames", typeof(bool), typeof(DXRichEditBookmarkOptions),
-                (PropertyMetadata)new FrameworkPropertyMetadata(false,
+                new FrameworkPropertyMetadata(false,
                 new PropertyChangedCallback((d, e) => ((DXRichEditBookmarkOptions)d).OnCaseSensitiveNamesChanged((bool)e.OldValue, (bool)e.NewValue)),
                 new CoerceValueCallback((d, v) => ((DXRichEditBookmarkOptions)d).OnCaseSensitiveNamesCoerceValue((bool)v))));
         void OnCaseSensitiveNamesChanged(bool oldValue, bool newValue) {

@@ -13,7 +13,7 @@ namespace DevExpress.Xpf.RichEdit {
         #region AllowHtml
         public static readonly DependencyProperty AllowHtmlProperty =
             DependencyProperty.Register("AllowHtml", typeof(bool), typeof(DXRichEditDataFormatOptions),
-                (PropertyMetadata)new FrameworkPropertyMetadata(false,
+                new FrameworkPropertyMetadata(false,
                 new PropertyChangedCallback((d, e) => ((DXRichEditDataFormatOptions)d).OnAllowHtmlChanged((bool)e.OldValue, (bool)e.NewValue)),
                 new CoerceValueCallback((d, v) => ((DXRichEditDataFormatOptions)d).OnAllowHtmlCoerceValue((bool)v))));
         void OnAllowHtmlChanged(bool oldValue, bool newValue) {
@@ -37,7 +37,7 @@ namespace DevExpress.Xpf.RichEdit {
         #region AllowPlainText
         public static readonly DependencyProperty AllowPlainTextProperty =
             DependencyProperty.Register("AllowPlainText", typeof(bool), typeof(DXRichEditDataFormatOptions),
-                (PropertyMetadata)new FrameworkPropertyMetadata(true,
+                new FrameworkPropertyMetadata(true,
                 new PropertyChangedCallback((d, e) => ((DXRichEditDataFormatOptions)d).OnAllowPlainTextChanged((bool)e.OldValue, (bool)e.NewValue)),
                 new CoerceValueCallback((d, v) => ((DXRichEditDataFormatOptions)d).OnAllowPlainTextCoerceValue((bool)v))));
         void OnAllowPlainTextChanged(bool oldValue, bool newValue) {
@@ -57,7 +57,7 @@ namespace DevExpress.Xpf.RichEdit {
         #region AllowRtf
         public static readonly DependencyProperty AllowRtfProperty =
             DependencyProperty.Register("AllowRtf", typeof(bool), typeof(DXRichEditDataFormatOptions),
-                (PropertyMetadata)new FrameworkPropertyMetadata(true,
+                new FrameworkPropertyMetadata(true,
                 new PropertyChangedCallback((d, e) => ((DXRichEditDataFormatOptions)d).OnAllowRtfChanged((bool)e.OldValue, (bool)e.NewValue)),
                 new CoerceValueCallback((d, v) => ((DXRichEditDataFormatOptions)d).OnAllowRtfCoerceValue((bool)v))));
         void OnAllowRtfChanged(bool oldValue, bool newValue) {
@@ -77,7 +77,7 @@ namespace DevExpress.Xpf.RichEdit {
         #region HtmlImageSourceType
         public static readonly DependencyProperty HtmlImageSourceTypeProperty =
             DependencyProperty.Register("HtmlImageSourceType", typeof(HtmlImageSourceType), typeof(DXRichEditDataFormatOptions),
-                (PropertyMetadata)new FrameworkPropertyMetadata(default(HtmlImageSourceType),
+                new FrameworkPropertyMetadata(default(HtmlImageSourceType),
                 new PropertyChangedCallback((d, e) => ((DXRichEditDataFormatOptions)d).OnHtmlImageSourceTypeChanged((HtmlImageSourceType)e.OldValue, (HtmlImageSourceType)e.NewValue)),
                 new CoerceValueCallback((d, v) => ((DXRichEditDataFormatOptions)d).OnHtmlImageSourceTypeCoerceValue((HtmlImageSourceType)v))));
         void OnHtmlImageSourceTypeChanged(HtmlImageSourceType oldValue, HtmlImageSourceType newValue) {
@@ -97,7 +97,7 @@ namespace DevExpress.Xpf.RichEdit {
         #region HtmlImagePath
         public static readonly DependencyProperty HtmlImagePathProperty =
             DependencyProperty.Register("HtmlImagePath", typeof(string), typeof(DXRichEditDataFormatOptions),
-                (PropertyMetadata)new FrameworkPropertyMetadata(string.Empty,
+                new FrameworkPropertyMetadata(string.Empty,
                 new PropertyChangedCallback((d, e) => ((DXRichEditDataFormatOptions)d).OnHtmlImagePathChanged((string)e.OldValue, (string)e.NewValue)),
                 new CoerceValueCallback((d, v) => ((DXRichEditDataFormatOptions)d).OnHtmlImagePathCoerceValue((string)v))));
         void OnHtmlImagePathChanged(string oldValue, string newValue) {

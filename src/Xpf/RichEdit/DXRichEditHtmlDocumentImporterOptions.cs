@@ -232,7 +232,7 @@ namespace DevExpress.Xpf.RichEdit {
         /// </summary>
         public static readonly DependencyProperty FontScalingDpiValueProperty =
             DependencyProperty.Register("FontScalingDpiValue", typeof(int), typeof(DXRichEditHtmlDocumentImporterOptions),
-            new FrameworkPropertyMetadata((int)-1,
+            new FrameworkPropertyMetadata(-1,
                 (d, e) => ((DXRichEditHtmlDocumentImporterOptions)d).OnFontScalingDpiValueChanged((int)e.OldValue, (int)e.NewValue),
                 (d, v) => ((DXRichEditHtmlDocumentImporterOptions)d).OnFontScalingDpiValueCoerceValue((int)v)));
             

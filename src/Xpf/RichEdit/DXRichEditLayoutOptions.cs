@@ -148,19 +148,19 @@ namespace DevExpress.Xpf.RichEdit {
         }
         public static readonly DependencyProperty DraftViewOptionsProperty =
             DependencyProperty.Register("DraftViewOptions", typeof(DXRichEditDraftViewLayoutOptions), typeof(DXRichEditLayoutOptions),
-            new FrameworkPropertyMetadata((object)null,
+            new FrameworkPropertyMetadata(null,
                 (d, e) => ((DXRichEditLayoutOptions)d).OnDraftViewOptionsChanged((DXRichEditDraftViewLayoutOptions)e.OldValue, (DXRichEditDraftViewLayoutOptions)e.NewValue),
                 (d, v) => ((DXRichEditLayoutOptions)d).OnDraftViewOptionsCoerceValue((DXRichEditDraftViewLayoutOptions)v)));
             
         public static readonly DependencyProperty PrintLayoutViewOptionsProperty =
             DependencyProperty.Register("PrintLayoutViewOptions", typeof(DXRichEditPrintLayoutViewLayoutOptions), typeof(DXRichEditLayoutOptions),
-            new FrameworkPropertyMetadata((object)null,
+            new FrameworkPropertyMetadata(null,
                 (d, e) => ((DXRichEditLayoutOptions)d).OnPrintLayoutViewOptionsChanged((DXRichEditPrintLayoutViewLayoutOptions)e.OldValue, (DXRichEditPrintLayoutViewLayoutOptions)e.NewValue),
                 (d, v) => ((DXRichEditLayoutOptions)d).OnPrintLayoutViewOptionsCoerceValue((DXRichEditPrintLayoutViewLayoutOptions)v)));
             
         public static readonly DependencyProperty SimpleViewOptionsProperty =
             DependencyProperty.Register("SimpleViewOptions", typeof(DXRichEditSimpleViewLayoutOptions), typeof(DXRichEditLayoutOptions),
-            new FrameworkPropertyMetadata((object)null,
+            new FrameworkPropertyMetadata(null,
                 (d, e) => ((DXRichEditLayoutOptions)d).OnSimpleViewOptionsChanged((DXRichEditSimpleViewLayoutOptions)e.OldValue, (DXRichEditSimpleViewLayoutOptions)e.NewValue),
                 (d, v) => ((DXRichEditLayoutOptions)d).OnSimpleViewOptionsCoerceValue((DXRichEditSimpleViewLayoutOptions)v)));
             }
