@@ -20,9 +20,9 @@ namespace DevExpress.Office.Internal {
 				return new FileStream(path, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
 			}
 			catch {
-				Uri relative;
-				if(Uri.TryCreate(path, UriKind.RelativeOrAbsolute, out relative)) {
-					return GetStream(relative);
+				Uri uri;
+				if(Uri.TryCreate(path, UriKind.RelativeOrAbsolute, out uri)) {
+					return GetStream(uri);
 				}
 			}
 			return null;
